@@ -255,7 +255,7 @@ public class CollectCoins : MonoBehaviour
     /// sonCoin. An empty list throws on the last-entry lookup below, so callers must pass at least
     /// one id.
     /// </summary>
-    public CollectCoins(GameObject LetterTextPrefab,List<int> checkButtonid ,Image sonCoin, Canvas mainCanvas,float delay)
+    public CollectCoins(GameObject LetterTextPrefab,List<int> checkButtonid ,Image sonCoin, Canvas mainCanvas)
     {
         RectTransform sonCoinRec = sonCoin.GetComponent<RectTransform>();
 

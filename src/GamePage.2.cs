@@ -14,7 +14,7 @@ public partial class GamePage : MonoBehaviour
 	/// level, or -2 for today's daily puzzle. It resets state, chooses the level and ads, then
 	/// either starts the grid coroutines or shows the final screen.
 	/// </summary>
-	public void LoadGamePage(int levelno)
+	public void LoadGamePage(int levelno = -1)
 	{
 		loadlevel = levelno;
 

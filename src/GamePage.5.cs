@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine.SceneManagement;
 using System.Linq;
-using UnityEngine.Networking;
 using GoogleMobileAds.Api;
-using Facebook.Unity;
 using Firebase.Analytics;
 
 public partial class GamePage : MonoBehaviour

@@ -6,9 +6,7 @@ using System.Linq;
 using Mono.Data.Sqlite;
 using GoogleMobileAds.Api;
 using DG.Tweening;
-using Facebook.Unity;
 using UnityEngine.Purchasing;
-using UnityEngine.Networking;
 using Firebase.Analytics;
 
 public partial class GamePage : MonoBehaviour {

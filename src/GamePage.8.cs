@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Firebase.Analytics;
 using DG.Tweening;
-using Facebook.Unity;
 using UnityEngine;
-using UnityEngine.Audio;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -320,7 +318,7 @@ public partial class GamePage : MonoBehaviour
 		{
 			if (this.backButton.gameObject.activeSelf)
 			{
-				foreach (LetterClass letterClass in this.LetterButton)
+				foreach (LetterClass letterClass in LetterButton)
 				{
 					UnityEngine.Object.Destroy(letterClass.gameObject);
 				}
@@ -377,23 +375,23 @@ public partial class GamePage : MonoBehaviour
 		}
 		if (this.levelsPanel.activeSelf)
 		{
-			if (this.levelsPanelList.Count > 0)
+			if (levelsPanelList.Count > 0)
 			{
-				foreach (CityClass cityClass in this.levelsPanelList)
+				foreach (CityClass cityClass in levelsPanelList)
 				{
 					cityClass.CityLevelsPanel.gameObject.SetActive(false);
 					UnityEngine.Object.Destroy(cityClass.gameObject);
 				}
 			}
-			this.levelsPanelList.Clear();
-			if (this.cityRowPanelList.Count > 0)
+			levelsPanelList.Clear();
+			if (cityRowPanelList.Count > 0)
 			{
-				foreach (CityRow cityRow in this.cityRowPanelList)
+				foreach (CityRow cityRow in cityRowPanelList)
 				{
 					UnityEngine.Object.Destroy(cityRow.gameObject);
 				}
 			}
-			this.cityRowPanelList.Clear();
+			cityRowPanelList.Clear();
 		}
 		this.settingsPanel.gameObject.SetActive(false);
 		this.shopPagePanel.gameObject.SetActive(false);
@@ -456,7 +454,7 @@ public partial class GamePage : MonoBehaviour
 			this.tutorialText.text = this.lclz.getString("tutorialhint", this.user_language);
 			// The gap between the first two letter x positions is the unit for arrow offsets, so
 			// placement scales with the board. At least two letter positions are needed.
-			float letterSpacing = Math.Abs(this.letterstransformx[0] - this.letterstransformx[1]);
+			float letterSpacing = Math.Abs(letterstransformx[0] - letterstransformx[1]);
 			this.arrowImage.transform.position = this.shuffleButton.transform.position + new Vector3(-0.8f * letterSpacing, letterSpacing, 0f);
 			this.arrowImageTween.Kill(false);
 			// A negative x scale mirrors the arrow to point the other way. The tween's target
@@ -505,9 +503,9 @@ public partial class GamePage : MonoBehaviour
 			col = i % this.constcolumn;
 			// An empty cell, or a letter whose Buttonid is -1, becomes "", which ends any run
 			// through it.
-			if (this.holdrealid[i] != -1 && this.LetterButton[this.holdrealid[i]].Buttonid != -1)
+			if (holdrealid[i] != -1 && LetterButton[holdrealid[i]].Buttonid != -1)
 			{
-				array[row, col] = this.LetterButton[this.holdrealid[i]].LetterLabel.text;
+				array[row, col] = LetterButton[holdrealid[i]].LetterLabel.text;
 			}
 			else
 			{
@@ -637,7 +635,7 @@ public partial class GamePage : MonoBehaviour
 			this.tutorialPanel.GetComponent<Image>().color = color;
 			this.tutorialPanel.SetActive(true);
 			this.tutorialInfoPanel.transform.position = new Vector3(0f, 0f, 0f);
-			float letterSpacing = Math.Abs(this.letterstransformx[0] - this.letterstransformx[1]);
+			float letterSpacing = Math.Abs(letterstransformx[0] - letterstransformx[1]);
 			this.arrowImage.transform.position = this.hintSubjectPanel.transform.position + new Vector3(1.2f * letterSpacing, letterSpacing * 0.75f, 0f);
 			this.arrowImageTween = this.arrowImage.transform.DOScale(1.2f, 0.4f).SetLoops(-1, LoopType.Yoyo);
 			this.arrowImage.gameObject.SetActive(true);
@@ -652,7 +650,7 @@ public partial class GamePage : MonoBehaviour
 			this.tutorialPanel.GetComponent<Image>().color = color;
 			this.tutorialPanel.SetActive(true);
 			this.tutorialInfoPanel.transform.position = new Vector3(0f, 0f, 0f);
-			float letterSpacing = Math.Abs(this.letterstransformx[0] - this.letterstransformx[1]);
+			float letterSpacing = Math.Abs(letterstransformx[0] - letterstransformx[1]);
 			this.arrowImage.transform.localScale = new Vector3(1f, 1f, 1f);
 			this.arrowImage.transform.position = this.hintBucketButton.transform.position + new Vector3(letterSpacing * 0.4f, letterSpacing * 1f, 0f);
 			this.arrowImageTween = this.arrowImage.transform.DOScale(1.2f, 0.4f).SetLoops(-1, LoopType.Yoyo);
@@ -670,7 +668,7 @@ public partial class GamePage : MonoBehaviour
 			color.a = 0.7f;
 			this.tutorialPanel.GetComponent<Image>().color = color;
 			this.tutorialPanel.SetActive(true);
-			float letterSpacing = Math.Abs(this.letterstransformx[0] - this.letterstransformx[1]);
+			float letterSpacing = Math.Abs(letterstransformx[0] - letterstransformx[1]);
 			this.tutorialInfoPanel.transform.position = this.wordFieldButton.transform.position;
 			this.tutorialOkButton.transform.position = this.wordFieldButton.transform.position - new Vector3(0f, letterSpacing * 1.5f, 0f);
 			this.arrowImage.transform.localScale = new Vector3(-0.6f, -0.6f, 0.6f);

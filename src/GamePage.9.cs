@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using DG.Tweening;
-using Facebook.Unity;
 using UnityEngine.Purchasing;
 
 
@@ -128,8 +127,8 @@ public partial class GamePage : MonoBehaviour {
 	private List<int> buldumkelimebuttonid = new List<int>();
     public static List<CityClass> levelsPanelList = new List<CityClass>();
     public static List<CityRow> cityRowPanelList = new List<CityRow>();
-	public static List<GameObject> monthPanelList = new List<GameObject>();
-	public static List<DayClass> dayPanelList = new List<DayClass>();
+	public List<GameObject> monthPanelList = new List<GameObject>();
+	public List<DayClass> dayPanelList = new List<DayClass>();
 	public static List<int> holdrealid = new List<int>();
     public static List<float> letterstransformy = new List<float>();
 	public static List<float> letterstransformx = new List<float>();

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.UI;
 using GoogleMobileAds.Api;
 using UnityEngine.SceneManagement;
 using DG.Tweening;
-using Facebook.Unity;
 using UnityEngine.Purchasing;
-using GameAnalyticsSDK;
 using Firebase.Analytics;
 
 public partial class GamePage : MonoBehaviour

@@ -6,14 +6,8 @@ using DG.Tweening;
 using System.Linq;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using static Variables;
-using static AccessSQLite;
-using UnityEngine.Networking;
 using UnityEngine.Purchasing;
-using TMPro;
 using GoogleMobileAds.Api;
-using Facebook.Unity;
-using GoogleMobileAds.Common;
 public partial class GamePage : MonoBehaviour
 {
     /// <summary>

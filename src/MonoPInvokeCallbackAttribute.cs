@@ -1,5 +1,4 @@
 using UnityEngine;
-using AOT;
 
 /// <summary>
 /// The IL2CPP build recognizes native callbacks by this attribute's name.

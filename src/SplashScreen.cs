@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 using System.Security.Cryptography;
-using Facebook.Unity;
 
 public class SplashScreen : MonoBehaviour
 {
