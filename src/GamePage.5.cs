@@ -359,7 +359,7 @@ public partial class GamePage : MonoBehaviour
         {
             // Escape quits only from the base state with no panel open. HandleBackPress still runs
             // after the quit call.
-            if (stateback == 0 && !settingsPanel.activeSelf && !shopPagePanel.activeSelf && !levelsPanel.activeSelf)
+            if (stateback == 0 && !settingsPanel.activeSelf && !shopPagePanel.activeSelf && !levelsPanel.activeSelf && !languagePanel.activeSelf && !dailyPuzzlePanel.activeSelf)
             {
                 Application.Quit();
             }

@@ -1,7 +1,9 @@
 // Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api), written from the calls GamePage makes.
-// A plain stand-in: there is no ad network. An ad with a unit id loads, an empty id fails to load;
-// showing a loaded ad raises its events at once, as a user who watched it to the end would.
+// A plain stand-in: there is no ad network. An ad with a unit id loads on the next frame, an empty id
+// fails to load; showing a loaded ad raises its events at once, as a user who watched it to the end would.
 using System;
+using System.Collections.Generic;
+using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
@@ -38,10 +40,17 @@ namespace GoogleMobileAds.Api
         public event EventHandler<EventArgs> OnAdLoaded;
         protected Ad(string adUnitId) { unitId = adUnitId; }
 
+        // Loads finish on the next frame, as the network's answer comes after the request returns.
+        static readonly List<Ad> loading = new List<Ad>();
+        static Ad()
+        {
+            Engine.Tick += () => { foreach (Ad ad in loading.ToArray()) { loading.Remove(ad); ad.loaded = true; ad.OnAdLoaded?.Invoke(ad, EventArgs.Empty); } };
+            Engine.Cleared += loading.Clear;
+        }
+
         protected void Load(Action<string> failed)
         {
-            loaded = !string.IsNullOrEmpty(unitId);
-            if (loaded) OnAdLoaded?.Invoke(this, EventArgs.Empty);
+            if (!string.IsNullOrEmpty(unitId)) loading.Add(this);
             else failed("No ad unit id");
         }
 
