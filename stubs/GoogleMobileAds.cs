@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api), written from the calls GamePage makes.
 // A plain stand-in: there is no ad network. An ad with a unit id loads on the next frame, an empty id
-// fails to load; showing a loaded ad raises its events at once, as a user who watched it to the end would.
+// fails to load; showing a loaded ad raises its events at once, as a user who watched it to the end would
+// (or, for a rewarded ad when a test sets RewardedAd.Skips, one who closed it early).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -90,6 +91,8 @@ namespace GoogleMobileAds.Api
         public event EventHandler<AdErrorEventArgs> OnAdFailedToShow;
         public event EventHandler<Reward> OnUserEarnedReward;
         public event EventHandler<EventArgs> OnAdClosed;
+        /// <summary>The user closes a shown video before its end; only a test's own call sets it.</summary>
+        public static bool Skips;
         public RewardedAd(string adUnitId) : base(adUnitId) { }
         public void LoadAd(AdRequest request) { Load(m => OnAdFailedToLoad?.Invoke(this, new AdErrorEventArgs { Message = m })); }
 
@@ -102,7 +105,7 @@ namespace GoogleMobileAds.Api
             }
             loaded = false;
             OnAdOpening?.Invoke(this, EventArgs.Empty);
-            OnUserEarnedReward?.Invoke(this, new Reward());
+            if (!Skips) OnUserEarnedReward?.Invoke(this, new Reward());
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -128,14 +128,15 @@ public class RewardTests
         Assert.Equal("110", p.Page.coinText.text);
     }
 
-    // The ad stand-in always plays a video to the end; a skip is the ad closing before its reward.
     [Fact]
-    public void AVideoClosedBeforeItsRewardWarnsAndPaysNothing()
+    public void ASkippedVideoWarnsAndPaysNothing()
     {
         using var p = new Player("en", 5);
         p.Tap("startButton");
         p.Wait(4);
-        p.Page.HandleRewardedAdClosed(p.Field<RewardedAd>("rewardedAd"), EventArgs.Empty);
+        RewardedAd.Skips = true;
+        try { p.Tap("gamePageWatchVideoButton"); }
+        finally { RewardedAd.Skips = false; }
         p.Wait(0.5f);
         Assert.Equal("You did not watch the whole video.", p.Page.warningText.text);
         Assert.Equal(100, p.Coins);
