@@ -78,7 +78,6 @@ public static class Scenes
 
     public static SplashScreen Splash;
     public static GamePage Page;
-    public static Canvas Canvas;
 
     public static void Register()
     {
@@ -88,14 +87,14 @@ public static class Scenes
 
     static void BuildSplash()
     {
-        Canvas = MakeCanvas();
+        var canvas = MakeCanvas();
         Splash = new GameObject("SplashScreen").AddComponent<SplashScreen>();
-        Splash.katkiText = Ui<Text>("katkiText", Canvas.transform);
+        Splash.katkiText = Ui<Text>("katkiText", canvas.transform);
     }
 
     static void BuildGame()
     {
-        Canvas = MakeCanvas();
+        var canvas = MakeCanvas();
         var root = new GameObject("GamePage");
         for (int i = 0; i < 6; i++) root.AddComponent<AudioSource>();
         Page = root.AddComponent<GamePage>();
@@ -109,7 +108,7 @@ public static class Scenes
         {
             Type t = f.FieldType;
             object value;
-            if (f.Name == "mainCanvas") value = Canvas;
+            if (f.Name == "mainCanvas") value = canvas;
             else if (t == typeof(Sprite)) value = new Sprite { name = f.Name };
             else if (t == typeof(AudioClip)) value = new AudioClip { name = f.Name };
             else if (t == typeof(AudioSource[]) || !(t == typeof(GameObject) || t == typeof(Button[]) || t.IsSubclassOf(typeof(Component)))) continue;
@@ -121,7 +120,7 @@ public static class Scenes
         Make("removeAdsButton", typeof(Button), made);
         foreach (var pair in made)
         {
-            pair.Value.transform.SetParent(parents.TryGetValue(pair.Key, out var p) && made.ContainsKey(p) ? made[p].transform : Canvas.transform, false);
+            pair.Value.transform.SetParent(parents.TryGetValue(pair.Key, out var p) && made.ContainsKey(p) ? made[p].transform : canvas.transform, false);
             if (Hidden.Contains(pair.Key)) pair.Value.SetActive(false);
         }
         foreach (var b in Page.languageButtons) b.transform.SetParent(made["languageButtons"].transform.parent, false);
@@ -177,9 +176,8 @@ public static class Scenes
     static object Prefab(string name, Type t, Transform holder)
     {
         var go = Ui<RectTransform>(name, holder).gameObject;
-        Text Label(string n, Transform p) => Ui<Text>(n, p);
         Image[] Images(string n) => Enumerable.Range(0, 5).Select(i => Ui<Image>(n, go.transform)).ToArray();
-        if (t == typeof(GameObject)) { if (name != "WeekPanelPrefab") Label("Text", go.transform); return go; }
+        if (t == typeof(GameObject)) { if (name != "WeekPanelPrefab") Ui<Text>("Text", go.transform); return go; }
         if (t == typeof(LetterClass))
         {
             go.tag = "LetterButtonTag";
@@ -190,7 +188,7 @@ public static class Scenes
             letter.LetterButton = Ui<Image>("LetterButton", go.transform).gameObject;
             letter.LetterButton.AddComponent<CanvasGroup>();
             letter.LetterNormal = letter.LetterButton.GetComponent<Image>();
-            letter.LetterLabel = Label("LetterLabel", letter.LetterButton.transform);
+            letter.LetterLabel = Ui<Text>("LetterLabel", letter.LetterButton.transform);
             return letter;
         }
         if (t == typeof(DayClass))
@@ -198,13 +196,13 @@ public static class Scenes
             var day = go.AddComponent<DayClass>();
             day.DayImage = Ui<Image>("DayImage", go.transform);
             day.DayStarImage = Ui<Image>("DayStarImage", go.transform);
-            day.DayText = Label("DayText", go.transform);
+            day.DayText = Ui<Text>("DayText", go.transform);
             return day;
         }
         if (t == typeof(CityClass))
         {
             var city = go.AddComponent<CityClass>();
-            city.CityNameText = Label("CityNameText", go.transform);
+            city.CityNameText = Ui<Text>("CityNameText", go.transform);
             city.CheckBadgeImage = Ui<Image>("CheckBadgeImage", go.transform);
             city.CityImages = Images("CityImage");
             city.CityPanels = city.CityImages.Select(i => { var b = i.gameObject.AddComponent<Button>(); b.image = i; i.name = "CityPanel"; return i.gameObject; }).ToArray();
@@ -215,7 +213,7 @@ public static class Scenes
         var row = go.AddComponent<CityRow>();
         row.LevelImages = Images("LevelPanel");
         row.LevelPanels = row.LevelImages.Select(i => { var b = i.gameObject.AddComponent<Button>(); b.image = i; return i.gameObject; }).ToArray();
-        row.LevelTexts = row.LevelPanels.Select(p => Label("LevelText", p.transform)).ToArray();
+        row.LevelTexts = row.LevelPanels.Select(p => Ui<Text>("LevelText", p.transform)).ToArray();
         row.LevelCheckedImages = row.LevelPanels.Select(p => { var i = Ui<Image>("LevelCheckedImage", p.transform); i.gameObject.SetActive(false); return i; }).ToArray();
         return row;
     }

@@ -27,7 +27,7 @@ public class GenerateLetterMatrix
                 matrix[i, j] = "0";
         heights = new int[column];
         deadEnds = new HashSet<string>();
-        if (!Place(words, new bool[words.Count], words.Count))
+        if (!Place(words, new bool[words.Count]))
             throw new InvalidOperationException("The words do not fit a " + row + "x" + column + " board.");
         // As CheckEmptyColumn does, empty columns between occupied ones are closed, the first
         // occupied column staying; no word crosses an empty column, so every word stays whole.
@@ -55,9 +55,9 @@ public class GenerateLetterMatrix
     /// one leads nowhere. What still fits depends only on the column heights and the words left,
     /// so such a state that failed once is not searched again.
     /// </summary>
-    private bool Place(List<string> words, bool[] placed, int left)
+    private bool Place(List<string> words, bool[] placed)
     {
-        if (left == 0) return true;
+        if (!placed.Contains(false)) return true;
         if (words.Where((w, i) => !placed[i]).Sum(w => w.Length) > matrix.Length - heights.Sum()) return false;
         string state = string.Join(",", heights) + ":" + string.Concat(placed.Select(p => p ? "1" : "0"));
         if (deadEnds.Contains(state)) return false;
@@ -69,7 +69,7 @@ public class GenerateLetterMatrix
                 int h = heights[c];
                 Mark(words[w], vertical, c, h, true);
                 placed[w] = true;
-                if (Place(words, placed, left - 1)) return true;
+                if (Place(words, placed)) return true;
                 placed[w] = false;
                 Mark(words[w], vertical, c, h, false);
             }

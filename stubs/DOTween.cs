@@ -55,7 +55,7 @@ namespace DG.Tweening
 
         internal static Tween To(Object target, float duration, Func<float> get, Action<float> set, float end)
         {
-            return new Tween(target, duration, () => { float a = get(); return p => set(p == 1 ? end : a + (end - a) * p); });
+            return To(target, duration, () => new Vector3(get(), 0, 0), v => set(v.x), new Vector3(end, 0, 0));
         }
 
         internal static Tween To(Object target, float duration, Func<Vector3> get, Action<Vector3> set, Vector3 end)
@@ -64,15 +64,15 @@ namespace DG.Tweening
         }
 
         /// <summary>
-        /// Swings the value vibrato times along amount around where it stood (fading out if asked)
-        /// and ends exactly where it started.
+        /// Swings the value vibrato times along amount around where it stood, fading out, and ends
+        /// exactly where it started.
         /// </summary>
-        internal static Tween Shake(Object target, float duration, Func<Vector3> get, Action<Vector3> set, Vector3 amount, int vibrato, bool fadeOut)
+        internal static Tween Shake(Object target, float duration, Func<Vector3> get, Action<Vector3> set, Vector3 amount, int vibrato)
         {
             return new Tween(target, duration, () =>
             {
                 Vector3 a = get();
-                return p => set(p == 1 ? a : a + amount * (MathF.Sin(p * vibrato * 2 * MathF.PI) * (fadeOut ? 1 - p : 1)));
+                return p => set(p == 1 ? a : a + amount * (MathF.Sin(p * vibrato * 2 * MathF.PI) * (1 - p)));
             });
         }
 
@@ -103,12 +103,11 @@ namespace DG.Tweening
         public Tween OnComplete(Action action) { onComplete = action; return this; }
 
         /// <summary>
-        /// Stops the tween where it stands; with complete, it first jumps to the end and calls
-        /// OnComplete. A tween that already ended or was killed is left alone.
+        /// Stops the tween where it stands; Kill(true) completes it first.
         /// </summary>
-        public void Kill(bool complete = false)
+        public void Kill(bool complete)
         {
-            if (running.Remove(this) && complete) Finish();
+            if (running.Remove(this) && complete) Complete();
         }
 
         void Step(float deltaTime)
@@ -122,7 +121,7 @@ namespace DG.Tweening
             if (duration <= 0 || loops >= 0 && run >= duration * loops)
             {
                 running.Remove(this);
-                Finish();
+                Complete();
                 return;
             }
             int loop = (int)(run / duration);
@@ -130,10 +129,11 @@ namespace DG.Tweening
             apply(Eval(loopType == LoopType.Yoyo && loop % 2 == 1 ? 1 - p : p));
         }
 
-        void Finish()
+        // Sets the end value and calls OnComplete once.
+        void Complete()
         {
             if (apply == null) apply = begin();
-            apply(loopType == LoopType.Yoyo && loops % 2 == 0 ? 0 : 1);
+            apply(1);
             try { onComplete?.Invoke(); }
             catch (Exception e) { Console.Error.WriteLine(e); }
         }
@@ -162,12 +162,11 @@ namespace DG.Tweening
         }
 
         /// <summary>
-        /// With snapping, the in-between values are whole numbers.
+        /// The game never asks for snapping.
         /// </summary>
         public static Tween DOMoveY(this Transform t, float y, float duration, bool snapping = false)
         {
-            return Tween.To(t, duration, () => t.position.y,
-                v => t.position = new Vector3(t.position.x, snapping ? MathF.Round(v) : v, t.position.z), y);
+            return Tween.To(t, duration, () => t.position.y, v => t.position = new Vector3(t.position.x, v, t.position.z), y);
         }
 
         public static Tween DOScale(this Transform t, Vector3 end, float duration)
@@ -190,20 +189,21 @@ namespace DG.Tweening
         /// </summary>
         public static Tween DOPunchScale(this Transform t, Vector3 punch, float duration, int vibrato, float elasticity)
         {
-            return Tween.Shake(t, duration, () => t.localScale, v => t.localScale = v, punch, vibrato, true);
+            return Tween.Shake(t, duration, () => t.localScale, v => t.localScale = v, punch, vibrato);
         }
 
         /// <summary>
-        /// randomness (and snapping below) only shape the swing; here a shake swings along the strength.
+        /// randomness (and snapping below) only shape the swing; here a shake swings along the
+        /// strength. The game's shakes all fade out.
         /// </summary>
         public static Tween DOShakeScale(this Transform t, float duration, float strength, int vibrato, float randomness, bool fadeOut)
         {
-            return Tween.Shake(t, duration, () => t.localScale, v => t.localScale = v, new Vector3(strength, strength, strength), vibrato, fadeOut);
+            return Tween.Shake(t, duration, () => t.localScale, v => t.localScale = v, new Vector3(strength, strength, strength), vibrato);
         }
 
         public static Tween DOShakePosition(this Transform t, float duration, Vector3 strength, int vibrato, float randomness, bool snapping, bool fadeOut)
         {
-            return Tween.Shake(t, duration, () => t.position, v => t.position = v, strength, vibrato, fadeOut);
+            return Tween.Shake(t, duration, () => t.position, v => t.position = v, strength, vibrato);
         }
 
         public static Tween DOFade(this AudioSource source, float end, float duration)

@@ -78,7 +78,6 @@ namespace GoogleMobileAds.Api
 
         public void Show()
         {
-            if (!loaded) return;
             loaded = false;
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
@@ -88,7 +87,8 @@ namespace GoogleMobileAds.Api
     {
         public event EventHandler<AdErrorEventArgs> OnAdFailedToLoad;
         public event EventHandler<EventArgs> OnAdOpening;
-        public event EventHandler<AdErrorEventArgs> OnAdFailedToShow;
+        /// <summary>Never raised: the game shows only a loaded ad.</summary>
+        public event EventHandler<AdErrorEventArgs> OnAdFailedToShow { add { } remove { } }
         public event EventHandler<Reward> OnUserEarnedReward;
         public event EventHandler<EventArgs> OnAdClosed;
         /// <summary>The user closes a shown video before its end; only a test's own call sets it.</summary>
@@ -98,11 +98,6 @@ namespace GoogleMobileAds.Api
 
         public void Show()
         {
-            if (!loaded)
-            {
-                OnAdFailedToShow?.Invoke(this, new AdErrorEventArgs { Message = "Ad is not loaded" });
-                return;
-            }
             loaded = false;
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             if (!Skips) OnUserEarnedReward?.Invoke(this, new Reward());

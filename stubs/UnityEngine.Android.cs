@@ -4,7 +4,6 @@
 // startActivity prints what would be shared.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -14,9 +13,9 @@ namespace UnityEngine
 
         readonly string className;
         readonly Dictionary<string, object> fields = new Dictionary<string, object>();
-        List<AndroidJavaObject> items;
+        List<string> packages;
 
-        public AndroidJavaObject(string className, params object[] args)
+        public AndroidJavaObject(string className)
         {
             this.className = className;
         }
@@ -45,11 +44,11 @@ namespace UnityEngine
                 case "android.app.Activity.getPackageManager":
                     return new AndroidJavaObject("android.content.pm.PackageManager");
                 case "android.content.pm.PackageManager.getInstalledPackages":
-                    return new AndroidJavaObject("java.util.List") { items = Engine.InstalledPackages.Select(Package).ToList() };
+                    return new AndroidJavaObject("java.util.List") { packages = Engine.InstalledPackages };
                 case "java.util.List.size":
-                    return items.Count;
+                    return packages.Count;
                 case "java.util.List.get":
-                    return items[(int)args[0]];
+                    return new AndroidJavaObject("android.content.pm.PackageInfo") { fields = { ["packageName"] = packages[(int)args[0]] } };
                 case "android.content.Intent.setAction":
                 case "android.content.Intent.setType":
                 case "android.content.Intent.setPackage":
@@ -59,10 +58,7 @@ namespace UnityEngine
                     fields[(string)args[0]] = args[1];
                     return this;
                 case "android.content.Intent.createChooser":
-                    var chooser = new AndroidJavaObject("android.content.Intent");
-                    chooser.fields["setAction"] = "android.intent.action.CHOOSER";
-                    chooser.fields[ExtraIntent] = args[0];
-                    return chooser;
+                    return new AndroidJavaObject("android.content.Intent") { fields = { [ExtraIntent] = args[0] } };
                 case "android.app.Activity.startActivity":
                     var intent = (AndroidJavaObject)((AndroidJavaObject)args[0]).fields[ExtraIntent];
                     Console.WriteLine("Share to " + intent.fields["setPackage"] + ": " + intent.fields[ExtraText]);
@@ -70,13 +66,6 @@ namespace UnityEngine
                 default:
                     throw new Exception("java.lang.NoSuchMethodError: " + className + "." + methodName);
             }
-        }
-
-        static AndroidJavaObject Package(string packageName)
-        {
-            var info = new AndroidJavaObject("android.content.pm.PackageInfo");
-            info.fields["packageName"] = packageName;
-            return info;
         }
     }
 

@@ -30,14 +30,13 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
 
         /// <summary>
-        /// Destroyed at the end of the frame; a GameObject takes its children and components along.
+        /// Destroyed at the end of the frame with its children and components (the scripts destroy
+        /// only GameObjects).
         /// </summary>
-        public static void Destroy(Object obj)
+        public static void Destroy(GameObject obj)
         {
             if (obj) Engine.Doom(obj);
         }
-
-        internal virtual void DestroyNow() => destroyed = true;
 
         public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null, false);
 
@@ -63,7 +62,7 @@ namespace UnityEngine
                 }
             }
             root.name = source.name + "(Clone)";
-            root.transform.parentNode = null;
+            root.transform.parent = null;
             if (parent == null || worldPositionStays) root.transform.localPosition = source.transform.position;
             if (parent != null) root.transform.SetParent(parent, worldPositionStays);
             foreach (Component copy in copies)
@@ -101,11 +100,11 @@ namespace UnityEngine
                     return map.TryGetValue(obj, out Object copy) ? copy : obj;
                 case UnityEventBase unityEvent:
                     return Activator.CreateInstance(unityEvent.GetType());
-                case Array array when array.Rank == 1:
+                case Array array:
                     var arrayCopy = (Array)array.Clone();
                     for (int i = 0; i < array.Length; i++) arrayCopy.SetValue(CopyValue(array.GetValue(i), map), i);
                     return arrayCopy;
-                case IList list when list.GetType().IsGenericType:
+                case IList list:
                     var listCopy = (IList)Activator.CreateInstance(list.GetType());
                     foreach (object item in list) listCopy.Add(CopyValue(item, map));
                     return listCopy;
@@ -179,15 +178,15 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// This object's and its children's, depth first; inactive ones only if asked.
+        /// This object's and its children's, depth first, inactive ones included (the host asks
+        /// only for all of them).
         /// </summary>
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
-            if (!includeInactive && !active) return new T[0];
-            return GetComponents<T>().Concat(transform.children.SelectMany(child => child.gameObject.GetComponentsInChildren<T>(includeInactive))).ToArray();
+            return GetComponents<T>().Concat(transform.children.SelectMany(child => child.gameObject.GetComponentsInChildren<T>(true))).ToArray();
         }
 
-        internal override void DestroyNow()
+        internal void DestroyNow()
         {
             transform.parent?.LayoutChanged();
             transform.parent?.children.Remove(transform);
@@ -210,15 +209,7 @@ namespace UnityEngine
         public override string name { get => gameObject.name; set => gameObject.name = value; }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
-
-        internal override void DestroyNow()
-        {
-            destroyed = true;
-            gameObject.components.Remove(this);
-        }
     }
 
     public class Behaviour : Component
@@ -235,7 +226,6 @@ namespace UnityEngine
         internal bool started;
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-        public void StopAllCoroutines() => Engine.StopCoroutines(this);
         public static void print(object message) => Debug.Log(message);
     }
 
@@ -244,28 +234,22 @@ namespace UnityEngine
     /// </summary>
     public class Transform : Component
     {
-        internal Transform parentNode;
         internal List<Transform> children = new List<Transform>();
 
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
-        public Vector3 localEulerAngles { get; set; }
-        public Transform parent { get => parentNode; set => SetParent(value); }
+        public Transform parent { get; internal set; }
         public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-        public Vector3 lossyScale => parentNode == null ? localScale : Vector3.Scale(parentNode.lossyScale, localScale);
+        public Vector3 lossyScale => parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale);
 
         public Vector3 position
         {
-            get => parentNode == null ? localPosition : parentNode.position + Vector3.Scale(parentNode.lossyScale, localPosition);
-            set => localPosition = parentNode == null ? value : parentNode.InverseTransformPoint(value);
+            get => parent == null ? localPosition : parent.position + Vector3.Scale(parent.lossyScale, localPosition);
+            set => localPosition = parent == null ? value : parent.InverseTransformPoint(value);
         }
 
-        public Vector3 eulerAngles
-        {
-            get => parentNode == null ? localEulerAngles : parentNode.eulerAngles + localEulerAngles;
-            set => localEulerAngles = parentNode == null ? value : value - parentNode.eulerAngles;
-        }
+        /// <summary>Only the DORotate tween reads and sets it, on the rotated object itself.</summary>
+        public Vector3 eulerAngles { get; set; }
 
         /// <summary>
         /// A scale of 0 on an axis cannot be undone; that axis maps to 0.
@@ -286,14 +270,14 @@ namespace UnityEngine
         /// </summary>
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
-            if (destroyed || ReferenceEquals(newParent, parentNode)) return;
+            if (destroyed || ReferenceEquals(newParent, parent)) return;
             Vector3 world = position;
-            if (parentNode != null)
+            if (parent != null)
             {
-                parentNode.children.Remove(this);
-                parentNode.LayoutChanged();
+                parent.children.Remove(this);
+                parent.LayoutChanged();
             }
-            parentNode = newParent;
+            parent = newParent;
             if (newParent != null)
             {
                 newParent.children.Add(this);
@@ -346,8 +330,6 @@ namespace UnityEngine
                 localPosition += (Vector3)(move / 2);
             }
         }
-
-        public Rect rect => new Rect(-size.x / 2, -size.y / 2, size.x, size.y);
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -35,7 +35,7 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<MonoBehaviour> unawakened = new List<MonoBehaviour>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<Object> doomed = new List<Object>();
+        static readonly List<GameObject> doomed = new List<GameObject>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         static bool building;
         static int nextScene = -1;
@@ -84,7 +84,7 @@ namespace UnityEngine
             foreach (Coroutine coroutine in coroutines.ToArray()) coroutine.Resume();
             coroutines.RemoveAll(coroutine => coroutine.done);
             Raise(Tick);
-            foreach (Object obj in doomed.ToArray()) obj.DestroyNow();
+            foreach (GameObject obj in doomed) obj.DestroyNow();
             doomed.Clear();
             objects.RemoveAll(obj => obj.destroyed);
             behaviours.RemoveAll(behaviour => behaviour.destroyed);
@@ -131,7 +131,7 @@ namespace UnityEngine
 
         internal static void RequestScene(int index) => nextScene = index;
 
-        internal static void Doom(Object obj) => doomed.Add(obj);
+        internal static void Doom(GameObject obj) => doomed.Add(obj);
 
         internal static void Attach(MonoBehaviour behaviour)
         {
@@ -160,14 +160,6 @@ namespace UnityEngine
             return coroutine;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            foreach (Coroutine coroutine in coroutines)
-            {
-                if (ReferenceEquals(coroutine.owner, owner)) coroutine.done = true;
-            }
-        }
-
         static bool Running(MonoBehaviour behaviour) => !behaviour.destroyed && behaviour.enabled && behaviour.gameObject.activeInHierarchy;
 
         /// <summary>
@@ -184,7 +176,7 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Debug.LogException(e.InnerException);
+                Debug.Log(e.InnerException);
             }
         }
 
@@ -198,7 +190,7 @@ namespace UnityEngine
                 }
                 catch (Exception e)
                 {
-                    Debug.LogException(e);
+                    Debug.Log(e);
                 }
             }
         }
@@ -210,9 +202,7 @@ namespace UnityEngine
         public static float deltaTime => Engine.FrameTime;
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
@@ -225,16 +215,15 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// A running coroutine: a stack of iterators, since yielding an IEnumerator runs it nested. It
-    /// resumes in a later frame than the one it yielded in: after null at once, after WaitForSeconds
-    /// once the time has passed, after WaitUntil once the predicate holds, after a Coroutine once
-    /// that one ended. It stops when its behaviour is destroyed or something in it throws.
+    /// A running coroutine. It resumes in a later frame than the one it yielded in: after null at
+    /// once, after WaitForSeconds once the time has passed, after WaitUntil once the predicate holds.
+    /// It stops when its behaviour is destroyed or something in it throws.
     /// </summary>
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
-        internal readonly MonoBehaviour owner;
+        readonly MonoBehaviour owner;
+        readonly IEnumerator routine;
         internal bool done;
-        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         object awaited;
         double resumeAt;
         long yieldFrame;
@@ -242,7 +231,7 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             this.owner = owner;
-            stack.Push(routine);
+            this.routine = routine;
         }
 
         internal void Resume()
@@ -255,7 +244,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Debug.LogException(e);
+                Debug.Log(e);
                 done = true;
                 return;
             }
@@ -268,7 +257,6 @@ namespace UnityEngine
             {
                 case WaitForSeconds _: return Engine.time >= resumeAt - 1e-6;
                 case WaitUntil wait: return wait.predicate();
-                case Coroutine other: return other.done;
                 default: return true;
             }
         }
@@ -280,20 +268,9 @@ namespace UnityEngine
         {
             try
             {
-                while (stack.Count > 0)
+                if (routine.MoveNext())
                 {
-                    IEnumerator top = stack.Peek();
-                    if (!top.MoveNext())
-                    {
-                        stack.Pop();
-                        continue;
-                    }
-                    if (top.Current is IEnumerator nested)
-                    {
-                        stack.Push(nested);
-                        continue;
-                    }
-                    awaited = top.Current;
+                    awaited = routine.Current;
                     yieldFrame = Engine.frame;
                     if (awaited is WaitForSeconds wait) resumeAt = Engine.time + wait.seconds;
                     return;
@@ -301,7 +278,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Debug.LogException(e);
+                Debug.Log(e);
             }
             done = true;
         }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's touch input and picking (UnityEngine): Input, KeyCode, Camera, Physics,
-// RaycastHit and Collider. The host sets the pointer for the next frame; the camera looks straight
+// RaycastHit and BoxCollider. The host sets the pointer for the next frame; the camera looks straight
 // at the UI, so a screen point is a world point and a ray hits the collider under it.
 namespace UnityEngine
 {
@@ -25,7 +25,7 @@ namespace UnityEngine
         public static bool GetKeyDown(string name) => name == "mouse 0" && down;
         public static bool GetKey(string name) => name == "mouse 0" && held;
         public static bool GetKeyUp(string name) => name == "mouse 0" && up;
-        public static bool GetKeyDown(KeyCode key) => key == KeyCode.Escape && escape;
+        public static bool GetKeyDown(KeyCode key) => escape; // Escape is the only key
 
         internal static void Clear() => down = held = up = escape = false;
     }
@@ -36,12 +36,10 @@ namespace UnityEngine
     {
         public static Camera main { get; } = new Camera();
 
-        public Ray ScreenPointToRay(Vector3 position) => new Ray(position, new Vector3(0, 0, 1));
+        public Ray ScreenPointToRay(Vector3 position) => new Ray { origin = position };
     }
 
-    public class Collider : Component { }
-
-    public class BoxCollider : Collider { }
+    public class BoxCollider : Component { }
 
     public struct RaycastHit
     {
@@ -52,7 +50,7 @@ namespace UnityEngine
     public static class Physics
     {
         /// <summary>
-        /// Hits the top-most active object with a Collider whose rect (sizeDelta times its lossy
+        /// Hits the top-most active object with a BoxCollider whose rect (sizeDelta times its lossy
         /// scale, centred on its position) holds the ray's point; the top-most is the last one in
         /// hierarchy order, as it is drawn last. An object scaled to 0 cannot be hit.
         /// </summary>
@@ -60,7 +58,7 @@ namespace UnityEngine
         {
             Transform top = null;
             foreach (GameObject root in Engine.Roots) top = LastHit(root.transform, ray.origin) ?? top;
-            hitInfo = new RaycastHit { point = new Vector3(ray.origin.x, ray.origin.y, 0), transform = top };
+            hitInfo = new RaycastHit { point = ray.origin, transform = top };
             return top != null;
         }
 
@@ -68,12 +66,10 @@ namespace UnityEngine
         {
             if (!node.gameObject.activeSelf) return null;
             Transform hit = null;
-            if (node.GetComponent<Collider>() != null)
+            if (node.GetComponent<BoxCollider>() != null)
             {
-                Vector3 centre = node.position, scale = node.lossyScale;
-                Vector2 size = ((RectTransform)node).sizeDelta;
-                float halfWidth = System.Math.Abs(size.x * scale.x) / 2, halfHeight = System.Math.Abs(size.y * scale.y) / 2;
-                if (System.Math.Abs(point.x - centre.x) < halfWidth && System.Math.Abs(point.y - centre.y) < halfHeight) hit = node;
+                Vector3 offset = point - node.position, size = Vector3.Scale(node.lossyScale, ((RectTransform)node).sizeDelta);
+                if (System.Math.Abs(offset.x) * 2 < size.x && System.Math.Abs(offset.y) * 2 < size.y) hit = node;
             }
             foreach (Transform child in node.children) hit = LastHit(child, point) ?? hit;
             return hit;

@@ -1,6 +1,5 @@
 // Stand-in for Unity's sound, animation and effects (UnityEngine): AudioClip, AudioSource, Animator
-// and ParticleSystem. Nothing plays; they keep the state the scripts set.
-using System.Collections.Generic;
+// and ParticleSystem. Nothing plays; an AudioSource keeps the clip, loop and volume the scripts set.
 
 namespace UnityEngine
 {
@@ -11,29 +10,21 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
         public float volume { get; set; } = 1;
-        public bool isPlaying { get; private set; }
 
-        public void Play() => isPlaying = true;
-        public void PlayDelayed(float delay) => isPlaying = true;
-        public void Stop() => isPlaying = false;
-
-        /// <summary>A one-shot sound leaves the source's own clip and state alone.</summary>
+        public void Play() { }
+        public void PlayDelayed(float delay) { }
+        public void Stop() { }
         public void PlayOneShot(AudioClip clip) { }
     }
 
     public class Animator : Behaviour
     {
-        /// <summary>The triggers set so far, in order (stand-in only).</summary>
-        public List<string> triggers { get; } = new List<string>();
-
-        public void SetTrigger(string name) => triggers.Add(name);
+        public void SetTrigger(string name) { }
     }
 
     public class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
-
-        public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
+        public void Play() { }
+        public void Stop() { }
     }
 }

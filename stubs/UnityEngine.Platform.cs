@@ -53,7 +53,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.Error.WriteLine(message);
-        public static void LogException(Exception exception) => Console.Error.WriteLine(exception);
     }
 
     public class TextAsset : Object
@@ -77,8 +76,7 @@ namespace UnityEngine
         {
             if (type == typeof(Sprite)) return new Sprite { name = path };
             string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".json");
-            if (type != typeof(TextAsset) || !File.Exists(file)) return null;
-            return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
+            return File.Exists(file) ? new TextAsset(File.ReadAllText(file)) : null;
         }
     }
 

@@ -42,7 +42,7 @@ namespace UnityEngine.Purchasing
 
     /// <summary>
     /// Sits beside a Button: a press buys productId (Purchase) or hands every owned product back
-    /// (Restore) through onPurchaseComplete; a refused purchase goes to onPurchaseFailed.
+    /// (Restore) through onPurchaseComplete; a refused purchase calls nothing.
     /// </summary>
     public class IAPButton : MonoBehaviour
     {
@@ -50,7 +50,6 @@ namespace UnityEngine.Purchasing
         public ButtonType buttonType;
         public string productId;
         public UnityEvent<Product> onPurchaseComplete = new UnityEvent<Product>();
-        public UnityEvent<Product, string> onPurchaseFailed = new UnityEvent<Product, string>();
 
         void Awake()
         {
@@ -64,7 +63,6 @@ namespace UnityEngine.Purchasing
                 foreach (string id in StoreStandIn.Restore()) onPurchaseComplete.Invoke(new Product(id));
             }
             else if (StoreStandIn.Purchase(productId)) onPurchaseComplete.Invoke(new Product(productId));
-            else onPurchaseFailed.Invoke(new Product(productId), "unpaid");
         }
     }
 }

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public class Canvas : Behaviour
     {
-        public float scaleFactor { get; set; } = 1;
+        public float scaleFactor => 1;
 
         /// <summary>Lays out every grid that changed, now.</summary>
         public static void ForceUpdateCanvases() => LayoutRebuilder.RebuildDirty();
@@ -34,7 +34,7 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text { get; set; } = "";
-        public int fontSize { get; set; } = 14;
+        public int fontSize { get; set; }
     }
 
     public class Image : Graphic
@@ -48,7 +48,7 @@ namespace UnityEngine.UI
     /// </summary>
     public class Button : Behaviour
     {
-        public UnityEvent onClick { get; set; } = new UnityEvent();
+        public UnityEvent onClick { get; } = new UnityEvent();
         public Image image { get; set; }
     }
 
@@ -79,7 +79,7 @@ namespace UnityEngine.UI
         {
             dirty = false;
             Vector2 size = ((RectTransform)transform).sizeDelta;
-            int columns = cell.x > 0 ? Math.Max(1, (int)(size.x / cell.x + 1e-4f)) : 1;
+            int columns = Math.Max(1, (int)(size.x / cell.x + 1e-4f));
             int index = 0;
             foreach (Transform child in transform.children)
             {
@@ -111,7 +111,6 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
-    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
     /// <summary>
     /// Listeners run in the order they were added; what one throws is logged and the next still
@@ -133,7 +132,7 @@ namespace UnityEngine.Events
                 }
                 catch (TargetInvocationException e)
                 {
-                    Debug.LogException(e.InnerException);
+                    Debug.Log(e.InnerException);
                 }
             }
         }
@@ -149,11 +148,5 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction<T0> call) => AddCall(call);
         public void Invoke(T0 arg0) => InvokeCalls(arg0);
-    }
-
-    public class UnityEvent<T0, T1> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1> call) => AddCall(call);
-        public void Invoke(T0 arg0, T1 arg1) => InvokeCalls(arg0, arg1);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's value types (UnityEngine): Vector2, Vector3, Color, Rect and Ray, with the
+// Stand-in for Unity's value types (UnityEngine): Vector2, Vector3, Color and Ray, with the
 // arithmetic the scripts and the other stand-ins use.
 namespace UnityEngine
 {
@@ -55,28 +55,9 @@ namespace UnityEngine
         }
     }
 
-    public struct Rect
-    {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height)
-        {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
-        }
-    }
-
+    /// <summary>The camera looks straight at the UI, so a ray is its screen point.</summary>
     public struct Ray
     {
-        public Ray(Vector3 origin, Vector3 direction)
-        {
-            this.origin = origin;
-            this.direction = direction;
-        }
-
-        public Vector3 origin { get; }
-        public Vector3 direction { get; }
+        public Vector3 origin;
     }
 }

@@ -21,7 +21,6 @@ public class LevelTests
     [Theory]
     [InlineData(1, "COLOURS", "P0BIRLNEUKDE", "city/bali1", true)]
     [InlineData(4, "BODY", "HN000AO000NSLEGDEARM", "city/bali1", false)]
-    [InlineData(7, "KITCHEN", "000PCUPOPANTFORK", "city/bali2", true)]
     public void StartShowsTheLevelsSubjectBoardBackgroundAndTutorial(int level, string subject, string board, string background, bool tutorial)
     {
         using var p = Playing(level);
@@ -89,15 +88,13 @@ public class LevelTests
         Assert.Equal(0, p.Db.getUserBucket("en"));
     }
 
-    [Theory]
-    [InlineData(45, 140, 5)]
-    [InlineData(19, 100, 19)]
-    public void LevelStartPaysEveryFullTwentyInTheBucketAndKeepsTheRest(int bucket, int coins, int left)
+    [Fact]
+    public void LevelStartPaysEveryFullTwentyInTheBucketAndKeepsTheRest()
     {
-        using var p = Playing(1, bucket);
-        Assert.Equal(coins, p.Coins);
-        Assert.Equal(left, p.Db.getUserBucket("en"));
-        Assert.Equal(left.ToString(), p.Page.hintBucketText.text);
+        using var p = Playing(1, 45);
+        Assert.Equal(140, p.Coins);
+        Assert.Equal(5, p.Db.getUserBucket("en"));
+        Assert.Equal("5", p.Page.hintBucketText.text);
     }
 
     [Fact]

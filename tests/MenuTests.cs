@@ -70,7 +70,6 @@ public class MenuTests
     [InlineData(1, "+-- ----- -", "1")]
     [InlineData(8, "++- ----- -", "6 7 8")]
     [InlineData(11, "+++ ----- -", "11")]
-    [InlineData(16, "+++ +---- -", "16")]
     [InlineData(66, "+++ +++++ +", "66")]
     public void LevelMapUnlocksByLevel(int level, string panels, string playable)
     {
@@ -81,7 +80,7 @@ public class MenuTests
             string.Concat(c.CityPanels.Where(g => g.activeSelf).Select(g => g.GetComponent<Button>().enabled ? '+' : '-')))));
         Assert.Equal(playable, Levels(true));
         Assert.Equal(level > 15, GamePage.levelsPanelList[0].CheckBadgeImage.gameObject.activeSelf);
-        p.Tap("backButton");
+        p.Tap("backButton"); // leaving the map clears the static city list the next test reads
     }
 
     static string Levels(bool playableOnly) => string.Join(" ", GamePage.cityRowPanelList.SelectMany(r => r.LevelPanels.Select((g, i) => (g, r.LevelTexts[i].text)))

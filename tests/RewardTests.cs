@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using GoogleMobileAds.Api;
 using Xunit;
 
@@ -13,15 +11,6 @@ public class RewardTests
         p.PlayLevel();
         p.Tap("completeNextButton");
         return p;
-    }
-
-    static string Printed(Action act)
-    {
-        var old = Console.Out;
-        var s = new StringWriter();
-        Console.SetOut(s);
-        try { act(); } finally { Console.SetOut(old); }
-        return s.ToString();
     }
 
     [Theory]
@@ -54,7 +43,7 @@ public class RewardTests
         p.Wait(4);
         Assert.Equal(200, p.Coins);
         Assert.Equal("200", p.Page.coinText.text);
-        Assert.Contains("OpenURL: market://details?id=com.velnedex.wordsurf", Printed(() => p.Tap("oylaButton")));
+        Assert.Contains("OpenURL: market://details?id=com.velnedex.wordsurf", ProgressTests.Log(() => p.Tap("oylaButton")));
         p.Wait(4);
         Assert.Contains("LEVEL 17", p.Show());
     }
@@ -80,7 +69,7 @@ public class RewardTests
         using var p = Finished(25, "com.whatsapp");
         Assert.True(p.Page.whatsappSharePanel.activeSelf);
         int before = p.Coins;
-        string shared = Printed(() => p.Tap("whatsappShareButton"));
+        string shared = ProgressTests.Log(() => p.Tap("whatsappShareButton"));
         Assert.Contains("Share to com.whatsapp: You should try this game.", shared);
         Assert.Equal(before + 100, p.Coins);
         Assert.Equal("Thank you", p.Page.whatsappShareInfoText.text);

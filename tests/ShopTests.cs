@@ -43,24 +43,16 @@ public class ShopTests
         Assert.Contains("LEVEL 7", p.Show());
     }
 
-    // What Next leads to after each level (played to the end), without premium or WhatsApp.
+    // What Next leads to above level 20 and on the share level without WhatsApp (listed gift/ad levels: job tests).
     [Theory]
-    [InlineData(3, "giftPanel")]
-    [InlineData(7, "giftPanel")]
-    [InlineData(19, "giftPanel")]
     [InlineData(35, "giftPanel")]
-    [InlineData(11, "ad")]
     [InlineData(22, "ad")]
-    [InlineData(5, "next")]
     [InlineData(21, "next")]
     [InlineData(25, "next")]
     public void NextLeadsTo(int level, string stop)
     {
         using var p = new Player("en", level);
-        p.Tap("startButton");
-        p.Wait(4);
-        if (p.Page.tutorialPanel.activeSelf) p.Tap("tutorialOkButton");
-        p.FindAll();
+        p.PlayLevel();
         bool ad = Next(p);
         var panels = new[] { p.Page.giftPanel, p.Page.rateUsPanel, p.Page.whatsappSharePanel, p.Page.oneTimeOfferPanel };
         Assert.Equal(stop, panels.FirstOrDefault(g => g.activeSelf)?.name ?? (ad ? "ad" : "next"));
