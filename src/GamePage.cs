@@ -841,6 +841,7 @@ public partial class GamePage : MonoBehaviour
 
         settingsButton.gameObject.SetActive(true);
         levelsButton.gameObject.SetActive(true);
+        shopButton.gameObject.SetActive(true);
         shopCoinPanel.gameObject.SetActive(true);
 
         // Turn these buttons back on here, since other screens may have disabled them. Otherwise

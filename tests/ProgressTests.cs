@@ -25,6 +25,7 @@ public class ProgressTests
         Assert.Equal(new StringsEN().getString("sonboluminfo"), p.Page.successSonInfoText.text);
         p.Tap("completeHomeButton");
         Assert.True(p.Page.homePagePanel.activeSelf);
+        Assert.True(p.Page.shopButton.gameObject.activeInHierarchy);
         Assert.Equal(71, p.Level);
         p.Tap("startButton");
         p.Wait(2);
