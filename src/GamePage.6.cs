@@ -538,7 +538,7 @@ public partial class GamePage : MonoBehaviour {
 		}
 	}
 	public void showAdmobInterstitial(){
-		if (this.interstitial.IsLoaded())
+		if (ispremium == 0 && this.interstitial.IsLoaded())
 		{
 			this.interstitial.Show();
 		}else{

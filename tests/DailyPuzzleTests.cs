@@ -7,10 +7,13 @@ public class DailyPuzzleTests
     static readonly DateTime Today = DateTime.Now;
     static readonly int Days = DateTime.DaysInMonth(Today.Year, Today.Month);
 
-    [Fact]
-    public void SolvingTodaysPuzzleStoresTheDayAndShowsItOnTheCalendar()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)] // a premium player gets no interstitial, and the puzzle goes on as without one
+    public void SolvingTodaysPuzzleStoresTheDayAndShowsItOnTheCalendar(bool premium)
     {
         using var p = new Player("tr", 7);
+        if (premium) { p.Db.addPurchasePremium(); p.Restart(); }
         p.Tap("dailyPuzzleButton");
         p.Wait(1);
         Assert.Equal(Days, p.Page.dayPanelList.Count(d => d.DayText.text != ""));
