@@ -498,6 +498,8 @@ public partial class GamePage : MonoBehaviour
 		}
 
 		holdrealid.Clear();
+		buldumkelimebuttonidindex = 0;
+		buldumkelimebuttonid.Clear();
 		if (ilksefer > 0)
 		{
 			// On later runs, after a shuffle, buttons go back to the positions recorded on the

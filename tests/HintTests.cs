@@ -33,6 +33,19 @@ public class HintTests
     }
 
     [Fact]
+    public void SearchAfterAShuffleStartsOnAWordOfTheNewBoard()
+    {
+        using var p = Playing();
+        p.Tap("searchLetterButton");
+        p.Tap("shuffleButton");
+        p.Wait(2);
+        p.Tap("searchLetterButton");
+        var ids = p.Field<List<int>>("buldumkelimebuttonid");
+        Assert.Contains(string.Concat(ids.Select(i => GamePage.LetterButton[i].LetterLabel.text)), p.Remaining);
+        Assert.Equal(new[] { ids[0] }, ids.Where(i => GamePage.LetterButton[i].LetterNormal.sprite == p.Page.orangeImage));
+    }
+
+    [Fact]
     public void ShuffleDealsANewBoardOfTheRemainingWords()
     {
         using var p = Playing();
