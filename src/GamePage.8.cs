@@ -310,13 +310,17 @@ public partial class GamePage : MonoBehaviour
 	/// Back-button handling. With no overlay panel open, it leaves the level only when the back
 	/// button is visible, destroying the letter buttons first. The shop first offers the
 	/// rewarded-video panel when an ad is loaded. Other panels close, and the top bar is restored
-	/// based on stateback.
+	/// based on stateback. An open bucket panel closes, as its close button does.
 	/// </summary>
 	public void HandleBackPress()
 	{
 		if (!this.settingsPanel.activeSelf && !this.shopPagePanel.activeSelf && !this.homePagePanel.activeSelf && !this.dailyPuzzlePanel.activeSelf)
 		{
-			if (this.backButton.gameObject.activeSelf)
+			if (this.kovaPanel.activeSelf)
+			{
+				this.CloseKova();
+			}
+			else if (this.backButton.gameObject.activeSelf)
 			{
 				foreach (LetterClass letterClass in LetterButton)
 				{

@@ -156,6 +156,18 @@ public class LevelTests
         Assert.True(Engine.QuitRequested);
     }
 
+    [Fact]
+    public void BackClosesTheBucketPanelAndStaysInTheLevel()
+    {
+        using var p = Playing(5);
+        p.Tap("hintBucketButton");
+        p.Host.Execute("back");
+        Assert.False(p.Page.kovaPanel.activeSelf);
+        Assert.True(p.Page.gamePagePanel.activeSelf);
+        Assert.True(p.Page.settingsButton.enabled);
+        Assert.False(Engine.QuitRequested);
+    }
+
     [Theory]
     [InlineData("en", "settingsButton", "settingsPanel")]
     [InlineData("en", "languageButton", "languagePanel")]
