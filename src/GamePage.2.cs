@@ -209,6 +209,7 @@ public partial class GamePage : MonoBehaviour
 		gift2Button.gameObject.SetActive(true);
 		gift3Button.gameObject.SetActive(true);
 		giftCollectButton.enabled = true;
+		giftInfoText.gameObject.SetActive(true);
 
 		LetterButton.Clear();
 		kalanKelimeler.Clear();

@@ -31,6 +31,8 @@ public class RewardTests
         p.Wait(5);
         Assert.Equal((coins, searches, shuffles), (p.Coins, p.Db.getUserFreeSearch("en"), p.Db.getUserFreeShuffle("en")));
         Assert.Contains("LEVEL 14", p.Show());
+        p.Page.showGift(); // the session's second gift shows its text too
+        Assert.Equal("Pick your surprise gift!", p.Page.giftInfoText.gameObject.activeInHierarchy ? p.Page.giftInfoText.text : null);
     }
 
     [Fact]
