@@ -64,8 +64,8 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame: game time advances, Start and Update run on active enabled behaviours,
-        /// coroutines resume, Tick is raised, then pending destroys, dirty layouts and a pending scene
-        /// load are done and the frame's input is cleared.
+        /// coroutines resume in the order they yielded, Tick is raised, then pending destroys, dirty
+        /// layouts and a pending scene load are done and the frame's input is cleared.
         /// </summary>
         public static void Frame()
         {
@@ -158,6 +158,13 @@ namespace UnityEngine
             coroutines.Add(coroutine);
             coroutine.Step();
             return coroutine;
+        }
+
+        /// <summary>Puts a coroutine that has just yielded last in the resume order.</summary>
+        internal static void Yielded(Coroutine coroutine)
+        {
+            coroutines.Remove(coroutine);
+            coroutines.Add(coroutine);
         }
 
         static bool Running(MonoBehaviour behaviour) => !behaviour.destroyed && behaviour.enabled && behaviour.gameObject.activeInHierarchy;
@@ -272,6 +279,7 @@ namespace UnityEngine
                 {
                     awaited = routine.Current;
                     yieldFrame = Engine.frame;
+                    Engine.Yielded(this);
                     if (awaited is WaitForSeconds wait) resumeAt = Engine.time + wait.seconds;
                     return;
                 }

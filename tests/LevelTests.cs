@@ -16,7 +16,7 @@ public class LevelTests
 
     static string Board(Player p) => string.Concat(p.Host.Board().SelectMany(r => r).Select(c => c == "" ? "0" : c));
 
-    static string Found(Player p) => p.Page.foundWordRow1Panel.GetComponentInChildren<Text>().text;
+    static string Found(Player p) => string.Join(" ", p.Page.foundWordRow1Panel.GetComponentsInChildren<Text>(true).Select(t => t.text));
 
     [Theory]
     [InlineData(1, "COLOURS", "P0BIRLNEUKDE", "city/bali1", true)]
@@ -131,13 +131,15 @@ public class LevelTests
     {
         using var p = Playing(4);
         p.Swipe("ARM");
+        p.Swipe("LEG");
+        var board = Board(p);
         p.Host.Execute("back");
         p.Restart();
         p.Tap("startButton");
         p.Wait(4);
-        Assert.Equal("HN000AO000NS000DELEG", Board(p));
-        Assert.Equal("ARM", Found(p));
-        Assert.Equal(new[] { "HAND", "LEG", "NOSE" }, p.Remaining.OrderBy(w => w));
+        Assert.Equal(board, Board(p));
+        Assert.Equal("ARM LEG", Found(p));
+        Assert.Equal(new[] { "HAND", "NOSE" }, p.Remaining.OrderBy(w => w));
     }
 
     [Fact]
