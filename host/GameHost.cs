@@ -54,6 +54,7 @@ public class GameHost
         switch (w[0])
         {
             case "tap": return Tap(w.Length > 1 ? w[1] : "", w.Length > 2 ? (int)n[1] : 1) ? "" : "no active button " + (w.Length > 1 ? w[1] : "");
+            case "swipe" when w.Length == 5 && !(OnBoard((int)n[0], (int)n[1]) && OnBoard((int)n[2], (int)n[3])): return "no cell there on the board";
             case "swipe" when w.Length == 5: Swipe((int)n[0], (int)n[1], (int)n[2], (int)n[3]); return "";
             case "wait": Wait(n.Length > 0 ? n[0] : 1); return "";
             case "back": Input.SetEscape(); Engine.Frame(); return "";
@@ -92,6 +93,8 @@ public class GameHost
         int cell = r * Columns + c;
         return new Vector3(GamePage.letterstransformx[cell], GamePage.letterstransformy[cell]);
     }
+
+    bool OnBoard(int r, int c) => r >= 0 && c >= 0 && c < Columns && r * Columns + c < GamePage.letterstransformx.Count;
 
     int Columns => (int)typeof(GamePage).GetField("constcolumn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Page);
 

@@ -16,7 +16,7 @@ public static class Scenes
         "dailyPuzzleButton: dailyPuzzleNewText",
         "topBarPanel: levelText backButton settingsButton levelsButton shopButton shopCoinPanel",
         "shopCoinPanel: coinText userCoinImage",
-        "gamePagePanel: subjectText wordFieldButton LettersPanel foundWordRow1Panel foundWordRow2Panel foundWordRow3Panel hintPanel gamePageWatchVideoButton gamePageWatchVideoCompleteCoinPanel mainSubjectPanel harikaPanel kovaPanel successPanel giftPanel rateUsPanel whatsappSharePanel oneTimeOfferPanel",
+        "gamePagePanel: subjectText wordFieldButton LettersPanel foundWordRow1Panel foundWordRow2Panel foundWordRow3Panel hintPanel gamePageWatchVideoButton gamePageWatchVideoCompleteCoinPanel mainSubjectPanel harikaPanel kovaPanel successPanel giftPanel rateUsPanel whatsappSharePanel oneTimeOfferPanel tutorialHandImage",
         "hintPanel: hintSubjectPanel shuffleButton searchLetterButton hintBucketButton",
         "shuffleButton: shuffleIconImage shuffleCoinImage shuffleBackImage shuffleCoinText shuffleFreePanel",
         "shuffleFreePanel: shuffleFreeNumberText",
@@ -34,7 +34,7 @@ public static class Scenes
         "congratsPanel: congratsText",
         "levelProgressPanel: successProgressIcImage successProgressWordText successProgressCoinAmountText successProgressCoinImage successProgressRotateImage",
         "completeCoinPanel: completeCoinText completeCoinImage",
-        "watchVideoPanel: watchVideoText watchVideoCoinText watchVideoButton watchVideoCloseButton",
+        "watchVideoPanel: watchVideoText watchVideoCoinText watchVideoButton",
         "successSonPanel: successSonKupaImage successSonInfoText",
         "giftPanel: giftTitleText giftInfoText giftCongText gift1Button gift2Button gift3Button giftAfterClickPanel",
         "giftAfterClickPanel: giftRotationBackImage giftShowImage giftWhatText giftCoinkucukImage giftCollectButton",
@@ -44,7 +44,7 @@ public static class Scenes
         "shopPagePanel: shopPageBackgroundImage shopPageverticalHolderPanel restoreButton shopPageWatchVideoPanel",
         "shopPageverticalHolderPanel: premiumPanel removeAdsPanel Gold1000Button Gold2000Button Gold6000Button Gold10000Button Gold1000NoAdsButton Gold2000NoAdsButton Gold6000NoAdsButton Gold10000NoAdsButton NoAds1000Image NoAds2000Image NoAds6000Image NoAds10000Image",
         "premiumPanel: premiumText", "removeAdsPanel: removeAdsText removeAdsButton",
-        "shopPageWatchVideoPanel: shopPagewatchVideoText shopPagewatchVideoCoinText shopPagewatchVideoCoinImage shopPagewatchVideoButton shopPageCompleteCoinPanel",
+        "shopPageWatchVideoPanel: shopPagewatchVideoText shopPagewatchVideoCoinText shopPagewatchVideoCoinImage shopPagewatchVideoButton shopPageCompleteCoinPanel watchVideoCloseButton",
         "shopPageCompleteCoinPanel: shopPageCompleteCoinText shopPageCompleteCoinImage",
         "settingsPanel: settingsText musicText musicButton soundText soundButton notificationText notificationButton closeSetButton",
         "languagePanel: languageText languageButtons closeLangButton",
@@ -55,7 +55,7 @@ public static class Scenes
         "dailyCoinPanel: dailyCoinText dailyCoinImage dailyCollectCoinButton", "dailyStarPanel: dailyStarImage dailyCollectStarButton",
         "retentionGoldPanel: retentionTitleText retentionGiftText retentionWhatText retentionRotationBackImage retentionShowImage retentionCollectButton retentionGoldAfterClickPanel",
         "retentionGoldAfterClickPanel: retentionCoinSmallImage",
-        "tutorialPanel: tutorialInfoPanel tutorialOkButton tutorialHandImage arrowImage", "tutorialInfoPanel: tutorialText",
+        "tutorialPanel: tutorialInfoPanel tutorialOkButton arrowImage", "tutorialInfoPanel: tutorialText",
         "warningPanel: warningText",
     };
 
@@ -66,7 +66,7 @@ public static class Scenes
         "harikaPanel wordFieldButton watchVideoPanel shopPageWatchVideoPanel dailyWarningPanel dailyTebriklerPanel dailyLevelPlayButton " +
         "rateSoruText rateTebriklerText rateBegendimButton rateGelistirilebilirButton rateBegenmedimButton oylaButton rateStarImage rateLater2Button rateTamamButton " +
         "successSonPanel successSonKupaImage successSonInfoText completeRestartButton completeHomeButton completeCoinPanel gamePageWatchVideoButton " +
-        "gamePageWatchVideoCompleteCoinPanel shopPageCompleteCoinPanel").Split(' '));
+        "gamePageWatchVideoCompleteCoinPanel shopPageCompleteCoinPanel dailyPuzzleButton").Split(' '));
 
     // Product ids of the shop's IAP buttons.
     static readonly Dictionary<string, string> Products = new Dictionary<string, string> {

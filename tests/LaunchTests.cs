@@ -79,6 +79,7 @@ public class LaunchTests
         using var p = new Player();
         RewardDate(p, 2);
         Assert.True(p.Page.retentionGoldPanel.activeSelf);
+        Assert.False(p.Page.dailyPuzzleButton.gameObject.activeSelf);
         p.Tap("retentionCollectButton");
         p.Wait(3);
         Assert.Equal(200, p.Coins);

@@ -73,7 +73,7 @@ public class ShopTests
         p.Host.Execute("back");
         Assert.True(p.Page.shopPageWatchVideoPanel.activeSelf);
         Assert.Contains("shopPagewatchVideoCoinText: +10", p.Show());
-        p.Host.Execute("back");
+        p.Tap("watchVideoCloseButton");
         Assert.False(p.Page.shopPagePanel.activeSelf);
     }
 
