@@ -155,12 +155,11 @@ namespace UnityEngine
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             var coroutine = new Coroutine(owner, routine);
-            coroutines.Add(coroutine);
             coroutine.Step();
             return coroutine;
         }
 
-        /// <summary>Puts a coroutine that has just yielded last in the resume order.</summary>
+        /// <summary>Puts a coroutine that has just yielded last in the resume order; a new one enters the list here.</summary>
         internal static void Yielded(Coroutine coroutine)
         {
             coroutines.Remove(coroutine);

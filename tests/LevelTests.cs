@@ -201,7 +201,8 @@ public class LevelTests
         Assert.NotEqual(search, p.Page.searchLetterButton.transform.position);
         Assert.Equal(shuffle, p.Page.shuffleButton.transform.position);
         p.Wait(30);
-        Assert.NotEqual(shuffle, p.Page.shuffleButton.transform.position);        p.Swipe("RED"); // the tutorial panel closes, and the hand goes on showing
+        Assert.NotEqual(shuffle, p.Page.shuffleButton.transform.position);
+        p.Swipe("RED"); // the tutorial panel closes, and the hand goes on showing
         p.Wait(2);
         Assert.True(p.Page.tutorialHandImage.gameObject.activeInHierarchy);
     }

@@ -32,7 +32,8 @@ public class RewardTests
         Assert.Equal((coins, searches, shuffles), (p.Coins, p.Db.getUserFreeSearch("en"), p.Db.getUserFreeShuffle("en")));
         Assert.Contains("LEVEL 14", p.Show());
         p.Page.showGift(); // the session's second gift shows its text too
-        Assert.Equal("Pick your surprise gift!", p.Page.giftInfoText.gameObject.activeInHierarchy ? p.Page.giftInfoText.text : null);
+        Assert.True(p.Page.giftInfoText.gameObject.activeInHierarchy);
+        Assert.Equal("Pick your surprise gift!", p.Page.giftInfoText.text);
     }
 
     [Fact]
