@@ -64,15 +64,15 @@ namespace DG.Tweening
         }
 
         /// <summary>
-        /// Swings the value vibrato times along amount around where it stood, fading out, and ends
-        /// exactly where it started.
+        /// Swings the value vibrato times along amount, to alternate sides of where it stood, fading
+        /// out, and ends exactly where it started.
         /// </summary>
         internal static Tween Shake(Object target, float duration, Func<Vector3> get, Action<Vector3> set, Vector3 amount, int vibrato)
         {
             return new Tween(target, duration, () =>
             {
                 Vector3 a = get();
-                return p => set(p == 1 ? a : a + amount * (MathF.Sin(p * vibrato * 2 * MathF.PI) * (1 - p)));
+                return p => set(p == 1 ? a : a + amount * ((1 - p) * ((int)(p * vibrato) % 2 == 0 ? 1 : -1)));
             });
         }
 

@@ -194,16 +194,20 @@ public class LevelTests
         using var p = Playing(1);
         var search = p.Page.searchLetterButton.transform.position;
         var shuffle = p.Page.shuffleButton.transform.position;
+        // the farthest the button moves along x over the next 3 s
+        float Swing(Transform t, Vector3 at) => Enumerable.Range(0, 90).Max(_ => { p.Wait(1f / 30); return System.Math.Abs(t.position.x - at.x); });
         p.Wait(3.5f);
         Assert.True(p.Page.tutorialHandImage.gameObject.activeSelf);
         Assert.Equal(GamePage.letterstransformx[0], p.Page.tutorialHandImage.transform.position.x);
-        p.Wait(23);
-        Assert.NotEqual(search, p.Page.searchLetterButton.transform.position);
+        p.Wait(21);
+        Assert.True(Swing(p.Page.searchLetterButton.transform, search) > 1);
+        Assert.Equal(search, p.Page.searchLetterButton.transform.position);
         Assert.Equal(shuffle, p.Page.shuffleButton.transform.position);
-        p.Wait(30);
-        Assert.NotEqual(shuffle, p.Page.shuffleButton.transform.position);
+        p.Wait(27);
+        Assert.True(Swing(p.Page.shuffleButton.transform, shuffle) > 1);
+        Assert.Equal(shuffle, p.Page.shuffleButton.transform.position);
         p.Swipe("RED"); // the tutorial panel closes, and the hand goes on showing
-        p.Wait(2);
+        p.Wait(4);
         Assert.True(p.Page.tutorialHandImage.gameObject.activeInHierarchy);
     }
 
