@@ -65,7 +65,7 @@ public class CityList
         new City ("MADRID", "madrid1", "madrid2" , "madrid3" , "madrid4" , "madrid5" , 27),
         new City ("MALDIVES" , "maldives1" , "maldives2" , "maldives3" ,  "maldives4", "maldives5" , 28),
         new City ("BEIJING", "beijing1" , "beijing2" , "beijing3" , "beijing4" , "beijing5" ,29 ),
-        new City ("STOCKHOLM" ,"stockholm1" , "stockholm2" , "stockholm", "stockholm4" ,"stockholm5", 30 )
+        new City ("STOCKHOLM" ,"stockholm1" , "stockholm2" , "stockholm3", "stockholm4" ,"stockholm5", 30 )
     };
 
     /// <summary>

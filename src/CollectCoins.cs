@@ -41,7 +41,7 @@ public class CollectCoins : MonoBehaviour
         // after another and the fourth arrives last.
         clone.transform.DOMove((new Vector2(clone.transform.position.x, clone.transform.position.y) + clonecoins_array[0] * scalefactor), animationDuration).OnComplete(()=> 
         {
-            clone.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone.gameObject);
             }).SetDelay(0.1f).Play();
@@ -51,7 +51,7 @@ public class CollectCoins : MonoBehaviour
         var clone1 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone1.transform.DOMove((new Vector2(clone1.transform.position.x, clone1.transform.position.y) + clonecoins_array[1] * scalefactor), animationDuration).OnComplete(() =>
         {
-            clone1.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone1.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone1.gameObject);
             }).SetDelay(0.2f).Play();
@@ -61,7 +61,7 @@ public class CollectCoins : MonoBehaviour
         var clone2 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone2.transform.DOMove((new Vector2(clone2.transform.position.x, clone2.transform.position.y) + clonecoins_array[2] * scalefactor), animationDuration).OnComplete(() =>
         {
-            clone2.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone2.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone2.gameObject);
             }).SetDelay(0.3f).Play();
@@ -71,7 +71,7 @@ public class CollectCoins : MonoBehaviour
         var clone3 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone3.transform.DOMove((new Vector2(clone3.transform.position.x, clone3.transform.position.y) + clonecoins_array[3] * scalefactor), animationDuration).OnComplete(() =>
         {
-            clone3.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone3.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone3.gameObject);
                 // The punch ends by setting the scale back to one, so repeated rewards do not
@@ -105,7 +105,7 @@ public class CollectCoins : MonoBehaviour
     {
         RectTransform sonCoinRec = sonCoin.GetComponent<RectTransform>();
 
-        basCoin.transform.DOMove((sonCoin.transform.position), animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+        basCoin.transform.DOMove((sonCoin.transform.position), animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
          {
              Destroy(basCoin.gameObject);
              sonCoinRec.DOPunchScale(new Vector3(0.2f, 0.2f, 0), 0.4f, 10, 1).OnComplete(() =>
@@ -127,7 +127,7 @@ public class CollectCoins : MonoBehaviour
 
         var clone = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone.transform.DOMove((new Vector2(clone.transform.position.x, clone.transform.position.y) + clonecoins_array[0] * scalefactor), animationDuration).OnComplete(() => {
-            clone.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone.gameObject);
             }).SetDelay(0.1f).Play();
@@ -137,7 +137,7 @@ public class CollectCoins : MonoBehaviour
         var clone1 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone1.transform.DOMove((new Vector2(clone1.transform.position.x, clone1.transform.position.y) + clonecoins_array[1] * scalefactor), animationDuration).OnComplete(() =>
         {
-            clone1.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone1.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone1.gameObject);
             }).SetDelay(0.2f).Play();
@@ -147,7 +147,7 @@ public class CollectCoins : MonoBehaviour
         var clone2 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone2.transform.DOMove((new Vector2(clone2.transform.position.x, clone2.transform.position.y) + clonecoins_array[2] * scalefactor), animationDuration).OnComplete(() =>
         {
-            clone2.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone2.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone2.gameObject);
             }).SetDelay(0.3f).Play();
@@ -158,7 +158,7 @@ public class CollectCoins : MonoBehaviour
         clone3.transform.DOMove((new Vector2(clone3.transform.position.x, clone3.transform.position.y) + clonecoins_array[3] * scalefactor), animationDuration).OnComplete(() =>
         {
 
-            clone3.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone3.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone3.gameObject);
                 sonCoinRec.DOPunchScale(new Vector3(0.2f, 0.2f, 0), 0.4f, 10, 1).OnComplete(() =>
@@ -202,7 +202,7 @@ public class CollectCoins : MonoBehaviour
         var clone = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone.transform.DOMove((new Vector2(clone.transform.position.x, clone.transform.position.y) + clonecoins_array[0] * mainCanvas.scaleFactor), animationDuration).OnComplete(() =>
         {
-            clone.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                 Destroy(clone.gameObject);
             }).SetDelay(0.1f).Play();
@@ -212,7 +212,7 @@ public class CollectCoins : MonoBehaviour
         var clone1 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone1.transform.DOMove((new Vector2(clone1.transform.position.x, clone1.transform.position.y) + clonecoins_array[1] * mainCanvas.scaleFactor), animationDuration).OnComplete(() =>
         {
-                clone1.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+                clone1.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
                 {
                         Destroy(clone1.gameObject);
                 }).SetDelay(0.2f).Play();
@@ -222,7 +222,7 @@ public class CollectCoins : MonoBehaviour
         var clone2 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone2.transform.DOMove((new Vector2(clone2.transform.position.x, clone2.transform.position.y) + clonecoins_array[2] * mainCanvas.scaleFactor), animationDuration).OnComplete(() =>
         {
-            clone2.transform.DOMove(sonCoin.transform.position,animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+            clone2.transform.DOMove(sonCoin.transform.position,animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
             {
                     Destroy(clone2.gameObject);
             }).SetDelay(0.3f).Play();
@@ -232,7 +232,7 @@ public class CollectCoins : MonoBehaviour
         var clone3 = (Instantiate(basCoin, mainCanvas.transform, false).GetComponent<RectTransform>());
         clone3.transform.DOMove((new Vector2(clone3.transform.position.x, clone3.transform.position.y) + clonecoins_array[3] * mainCanvas.scaleFactor), animationDuration).OnComplete(() =>
         {   
-                clone3.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(false).SetEase(animationEase).OnComplete(() =>
+                clone3.transform.DOMove(sonCoin.transform.position, animationDuration).SetAutoKill(true).SetEase(animationEase).OnComplete(() =>
                 {
                         Destroy(clone3.gameObject);
                         sonCoinRec.DOPunchScale(new Vector3(0.2f, 0.2f, 0), 0.4f, 10, 1).OnComplete(() =>
@@ -274,7 +274,7 @@ public class CollectCoins : MonoBehaviour
             // coordinates must be world positions.
             clone1.transform.position = new Vector3(GamePage.letterstransformx[checkButtonid[i]], GamePage.letterstransformy[checkButtonid[i]]);
 
-            clone1.transform.DOMove(sonCoin.transform.position, 0.5f).SetAutoKill(false).SetEase(Ease.InCirc).OnComplete(() =>
+            clone1.transform.DOMove(sonCoin.transform.position, 0.5f).SetAutoKill(true).SetEase(Ease.InCirc).OnComplete(() =>
             {
                 Destroy(clone1.gameObject);
                 sonCoinRec.DOPunchScale(new Vector3(0.2f, 0.2f, 0), 0.4f, 10, 1).OnComplete(() =>
@@ -294,7 +294,7 @@ public class CollectCoins : MonoBehaviour
         clone2.gameObject.GetComponentInChildren<Text>().text = GamePage.LetterButton[GamePage.holdrealid[checkButtonid[checkButtonid.Count - 1]]].LetterLabel.text;
         clone2.transform.position = new Vector3(GamePage.letterstransformx[checkButtonid[checkButtonid.Count - 1]], GamePage.letterstransformy[checkButtonid[checkButtonid.Count - 1]]);
 
-        clone2.transform.DOMove(sonCoin.transform.position, 0.5f).SetAutoKill(false).SetEase(Ease.InCirc).OnComplete(() =>
+        clone2.transform.DOMove(sonCoin.transform.position, 0.5f).SetAutoKill(true).SetEase(Ease.InCirc).OnComplete(() =>
         {
             Destroy(clone2.gameObject);
             sonCoinRec.DOPunchScale(new Vector3(0.2f, 0.2f, 0), 0.4f, 10, 1).OnComplete(() =>

@@ -469,6 +469,7 @@ public partial class GamePage : MonoBehaviour {
 		foreach(GameObject t in AlternativePanel){
 			Destroy(t);
 		}
+		AlternativePanel.Clear();
     }
 
 	public void completeRestartButtonClick(){

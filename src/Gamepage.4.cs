@@ -272,11 +272,6 @@ public partial class GamePage : MonoBehaviour
                             // checkControl maps a source cell to its destination. With constcolumn
                             // 6 and checkedRow_ 1, cell 3 maps to 9.
                             checkControl[xx1] = xx1 + checkedRow_ * constcolumn;
-
-                            if (holdrealid[xx1] != -1 && LetterButton[holdrealid[xx1]].Buttonid != -1)
-                            {
-                                row_++;
-                            }
                             xx1 -= constcolumn;
                         }
                         int f = checkButtonid.Min(z => z) - constcolumn + i - column;
@@ -304,6 +299,7 @@ public partial class GamePage : MonoBehaviour
                                 // The move is delayed 0.5 s so it starts after the cleared letters
                                 // have faded. movebitti is set when each move completes.
                                 LetterButton[letterId].transform.DOMoveY(letterstransformy[temp], 0.15f).OnComplete(() => movebitti = 1).SetDelay(0.5f);
+                                row_++;
                                 LetterButton[letterId].Buttonid = f + checkedRow_ * constcolumn;
                                 holdrealid[f + checkedRow_ * constcolumn] = letterId;
                                 holdrealid[f] = -1;

@@ -167,6 +167,7 @@ public class LogoDb : SqliteHelper {
         if (Convert.ToInt32(dbcmd.ExecuteScalar()) > 0){
             result = true;
         }
+        dbcmd.Dispose();
         return result;
     }
     public void addPurchasePremium() {
@@ -217,6 +218,7 @@ public class LogoDb : SqliteHelper {
         if (Convert.ToInt32(dbcmdControlIfAltinEverEarned.ExecuteScalar()) == 0) {
             addGunlukAltin();
         }
+        dbcmdControlIfAltinEverEarned.Dispose();
         string val;
         IDbCommand dbcmdaddGunlukAltin = getDbCommand();
         dbcmdaddGunlukAltin.CommandText = "SELECT tarih FROM RetentionGold WHERE id = 1";
@@ -398,6 +400,9 @@ public class LogoDb : SqliteHelper {
             while (reader.Read()) {
                 list.Add(int.Parse((reader[0]).ToString()));
             }
+        dbcmd.Dispose();
+        reader.Dispose();
+        reader.Close();
         return list;
     }
     /// <summary>
@@ -417,6 +422,9 @@ public class LogoDb : SqliteHelper {
                 val[0] = int.Parse((reader[2]).ToString());
                 val[1] = int.Parse((reader[3]).ToString());
             }
+        dbcmd.Dispose();
+        reader.Dispose();
+        reader.Close();
         return val;
     }
     

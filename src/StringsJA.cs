@@ -84,8 +84,8 @@ public StringsJA(){}
             case "cancel": result = "キャンセル"; break;
             case "thankyou": result = "ありがとうございました"; break;
             case "whatsappshare": result = "あなたはこれを試すべきです。\n\n"; break;
-            case "nice": result = "グレート"; break;
-            case "great": result = "ナイス"; break;
+            case "nice": result = "ナイス"; break;
+            case "great": result = "グレート"; break;
             case "wonderful": result = "すばらしい"; break;
             case "perfect": result = "完全"; break;
 			case "onetimeoffertitle": result = "ワンタイムオファー"; break;
