@@ -681,7 +681,9 @@ public partial class GamePage : MonoBehaviour
 
             AndroidJavaObject jChooser = intentClass.CallStatic<AndroidJavaObject>("createChooser", intentObject, "Word Surf");
 
-            // start the activity with Chooser
+            // start the activity with Chooser; the phone takes the focus away only after this returns,
+            // so the wait below starts from lost focus.
+            isFocus = false;
             currentActivity.Call("startActivity", jChooser);
 
         }

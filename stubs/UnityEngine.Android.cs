@@ -1,7 +1,7 @@
 // Stand-in for Unity's Android bridge (AndroidJavaClass, AndroidJavaObject in UnityEngine): a small
 // stand-in phone answering the Java calls the game makes - the current activity, its package
 // manager and installed packages (Engine.InstalledPackages), and the share intent with its chooser;
-// startActivity prints what would be shared.
+// startActivity prints what would be shared, and the share sheet takes the app's focus for a frame.
 using System;
 using System.Collections.Generic;
 
@@ -62,6 +62,7 @@ namespace UnityEngine
                 case "android.app.Activity.startActivity":
                     var intent = (AndroidJavaObject)((AndroidJavaObject)args[0]).fields[ExtraIntent];
                     Console.WriteLine("Share to " + intent.fields["setPackage"] + ": " + intent.fields[ExtraText]);
+                    Engine.StartActivity();
                     return null;
                 default:
                     throw new Exception("java.lang.NoSuchMethodError: " + className + "." + methodName);

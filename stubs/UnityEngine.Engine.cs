@@ -36,6 +36,7 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> unawakened = new List<MonoBehaviour>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<GameObject> doomed = new List<GameObject>();
+        static readonly Queue<bool> focusChanges = new Queue<bool>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         static bool building;
         static int nextScene = -1;
@@ -59,13 +60,29 @@ namespace UnityEngine
                 building = false;
             }
             AwakeNew();
-            foreach (MonoBehaviour behaviour in behaviours.ToArray()) Send(behaviour, "OnApplicationFocus", true);
+            Focus(true);
+        }
+
+        /// <summary>
+        /// An activity started over the app (the share sheet): it takes the app's focus at the end of
+        /// the next frame and gives it back at the end of the frame after.
+        /// </summary>
+        internal static void StartActivity()
+        {
+            focusChanges.Enqueue(false);
+            focusChanges.Enqueue(true);
+        }
+
+        static void Focus(bool focus)
+        {
+            foreach (MonoBehaviour behaviour in behaviours.ToArray()) Send(behaviour, "OnApplicationFocus", focus);
         }
 
         /// <summary>
         /// One frame: game time advances, Start and Update run on active enabled behaviours,
-        /// coroutines resume in the order they yielded, Tick is raised, then pending destroys, dirty
-        /// layouts and a pending scene load are done and the frame's input is cleared.
+        /// coroutines resume in the order they yielded, Tick is raised, a started activity's focus
+        /// change is sent, then pending destroys, dirty layouts and a pending scene load are done and
+        /// the frame's input is cleared.
         /// </summary>
         public static void Frame()
         {
@@ -84,6 +101,7 @@ namespace UnityEngine
             foreach (Coroutine coroutine in coroutines.ToArray()) coroutine.Resume();
             coroutines.RemoveAll(coroutine => coroutine.done);
             Raise(Tick);
+            if (focusChanges.Count > 0) Focus(focusChanges.Dequeue());
             foreach (GameObject obj in doomed) obj.DestroyNow();
             doomed.Clear();
             objects.RemoveAll(obj => obj.destroyed);
@@ -127,6 +145,7 @@ namespace UnityEngine
             unawakened.Clear();
             coroutines.Clear();
             doomed.Clear();
+            focusChanges.Clear();
         }
 
         internal static void RequestScene(int index) => nextScene = index;

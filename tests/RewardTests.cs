@@ -74,6 +74,7 @@ public class RewardTests
         int before = p.Coins;
         string shared = ProgressTests.Log(() => p.Tap("whatsappShareButton"));
         Assert.Contains("Share to com.whatsapp: You should try this game.", shared);
+        p.Wait(1); // back from the share sheet
         Assert.Equal(before + 100, p.Coins);
         Assert.Equal("Thank you", p.Page.whatsappShareInfoText.text);
         p.Tap("whatsappShareNextButton");
