@@ -5,8 +5,8 @@ using System.Linq;
 /// <summary>
 /// Builds a board from the words still to be found. Each word lies in one straight line, left to
 /// right in a row or top to bottom in a column, one letter a cell, and every letter stands on the
-/// bottom row or on another letter, as the falling code of Gamepage.4.cs assumes. Empty cells are
-/// "0".
+/// bottom row or on another letter, as the falling code of GamePage.Board.cs assumes. Empty cells
+/// are "0".
 /// </summary>
 public class GenerateLetterMatrix
 {
