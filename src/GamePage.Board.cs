@@ -29,7 +29,6 @@ public partial class GamePage : MonoBehaviour
                         audio[1].PlayOneShot(note_sound_1);
                     }
                     int idbas = hit.transform.gameObject.GetComponent<LetterClass>().Buttonid;
-                    string str = hit.transform.gameObject.GetComponent<LetterClass>().LetterLabel.text;
 
                     // A letter is accepted only if its cell still holds a button and that button
                     // is enabled. A disabled button is already part of the selection or has been
@@ -242,13 +241,12 @@ public partial class GamePage : MonoBehaviour
                     // -1 so the cells count as empty from now on.
                     for (int i = 0; i < checkButtonid.Count; i++)
                     {
-                        int temp = i;
-                        int id = holdrealid[checkButtonid[temp]];
-                        DOTweenModuleUI.DOFade(LetterButton[id].GetComponent<CanvasGroup>(), 0, 0).SetDelay(0.7f);
+                        int id = holdrealid[checkButtonid[i]];
+                        LetterButton[id].GetComponent<CanvasGroup>().DOFade(0, 0).SetDelay(0.7f);
                         LetterButton[id].transform.DOScale(new Vector3(0, 0, 0), 0).SetDelay(0.7f);
                         LetterButton[id].Buttonid = -1;
-                        DOTweenModuleUI.DOFade(LetterButton[id].LetterButton.GetComponent<CanvasGroup>(), 0, 0.2f);
-                        holdrealid[checkButtonid[temp]] = -1;
+                        LetterButton[id].LetterButton.GetComponent<CanvasGroup>().DOFade(0, 0.2f);
+                        holdrealid[checkButtonid[i]] = -1;
                     }
 
                     // row_ counts the letters that will drop. When it stays 0, no tween sets
@@ -408,7 +406,7 @@ public partial class GamePage : MonoBehaviour
                                 bucketPunchImage.transform.DOShakeScale(2, 0.2f, 5, 10, true).OnComplete(() =>
                                 {
                                     int eskicoin = db.getUserCoin(user_language);
-                                    CollectCoins collectcoinclasa = new CollectCoins(bucketUnderCoinImage, userCoinImage, hintPanel, coinText, int.Parse(lclz.getString("coin_kova", user_language)), eskicoin, 0f, mainCanvas.scaleFactor);
+                                    new CollectCoins(bucketUnderCoinImage, userCoinImage, hintPanel, coinText, int.Parse(lclz.getString("coin_kova", user_language)), eskicoin, 0f, mainCanvas.scaleFactor);
                                     db.updateUserCoin(int.Parse(lclz.getString("coin_kova", user_language)), user_language);
                                     // This is read before the reset, so later counts in this level
                                     // start again from zero on the emptied bucket.
@@ -416,11 +414,7 @@ public partial class GamePage : MonoBehaviour
                                     db.resetUserBucket(user_language);
                                     hintBucketCircularImage.fillAmount = 0;
                                     hintBucketText.text = "0";
-                                    float time = 0.8f;
-
-                                    float CollectCoinSoundStartTime = 0f;
-                                    float CollectCoinSoundEndTime = CollectCoinSoundStartTime + time;
-                                    CollectCoinSound(CollectCoinSoundStartTime, CollectCoinSoundEndTime);
+                                    CollectCoinSound(0f, 0.8f);
                                 });
                             }
                             else
@@ -435,7 +429,7 @@ public partial class GamePage : MonoBehaviour
 
                             // This plays the letters-flying-into-bucket effect, using the
                             // currently selected cells.
-                            CollectCoins collectcoins = new CollectCoins(LetterTextPrefab, checkButtonid, bucketPunchImage, mainCanvas);
+                            new CollectCoins(LetterTextPrefab, checkButtonid, bucketPunchImage, mainCanvas);
                         }
                         else
                         {
@@ -682,8 +676,7 @@ public partial class GamePage : MonoBehaviour
                             {
                                 sayac++;
                             }
-                            testkelime = word;
-                            testkelime = new string(testkelime.Reverse().ToArray());
+                            testkelime = new string(word.Reverse().ToArray());
 
                             if (kalanKelimeler.Contains(testkelime))
                             {
@@ -715,8 +708,7 @@ public partial class GamePage : MonoBehaviour
                             {
                                 sayac++;
                             }
-                            testkelime = word;
-                            testkelime = new string(testkelime.Reverse().ToArray());
+                            testkelime = new string(word.Reverse().ToArray());
                             if (kalanKelimeler.Contains(testkelime))
                             {
                                 sayac++;
@@ -881,10 +873,7 @@ public partial class GamePage : MonoBehaviour
         AdRequest request = CreateAdRequest();
         // The banner height is converted from pixels to canvas units. For example, 150 px at scale
         // factor 2.5 gives 60.
-        float height_ = bannerView.GetHeightInPixels();
-        admob_yukseklik = height_ / mainCanvas.scaleFactor;
-        float sss = admob_yukseklik / 2;
-        float adsız = height_ / 2;
+        admob_yukseklik = bannerView.GetHeightInPixels() / mainCanvas.scaleFactor;
 
 
         bannerView.LoadAd(request);

@@ -20,9 +20,9 @@ public partial class GamePage : MonoBehaviour
 	{
 		if (this.monthPanelList.Count > 0)
 		{
-			foreach (GameObject gameObject in this.monthPanelList)
+			foreach (GameObject weekPanel in this.monthPanelList)
 			{
-				UnityEngine.Object.Destroy(gameObject.gameObject);
+				Destroy(weekPanel.gameObject);
 			}
 		}
 		if (this.dayPanelList.Count > 0)
@@ -31,7 +31,7 @@ public partial class GamePage : MonoBehaviour
 			{
 				if (dayClass != null)
 				{
-					UnityEngine.Object.Destroy(dayClass.gameObject);
+					Destroy(dayClass.gameObject);
 				}
 			}
 		}
@@ -41,30 +41,24 @@ public partial class GamePage : MonoBehaviour
 		// The solved-day list holds day-of-month numbers for the current language; its count
 		// drives the progress bar and the milestone icons below.
 		this.solvedPuzzleDayList = this.db.getDailyPuzzleDayList(this.user_language);
-		DateTime now = DateTime.Now;
-		int year = now.Year;
-		now = DateTime.Now;
-		int daysinmonth = DateTime.DaysInMonth(year, now.Month);
-		now = DateTime.Now;
-		now = now.Date;
+		int daysinmonth = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
 		// Steps back to the first of the month: on the 17th this adds 1 - 17 = -16 days.
-		DateTime dateTime = now.AddDays((double)(1 - DateTime.Now.Day));
-		int firstdayofmonth_weekno = (int)dateTime.DayOfWeek;
+		DateTime firstdayofmonth = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);
+		int firstdayofmonth_weekno = (int)firstdayofmonth.DayOfWeek;
 		// DayOfWeek counts Sunday as 0; mapping it to 7 makes weeks run Monday (1) to Sunday (7),
 		// so a month starting on Sunday gets six blank cells before day 1.
 		if (firstdayofmonth_weekno == 0)
 		{
 			firstdayofmonth_weekno = 7;
 		}
-		now = DateTime.Now;
-		int today = now.Day;
+		int today = DateTime.Now.Day;
 		// Fraction of the month solved, for example 6 solved days in a 30-day month fills 6 / 30 =
 		// 0.2 of the bar.
-		this.dailyProgressIcImage.fillAmount = (float)this.solvedPuzzleDayList.Count<int>() * 1f / (float)daysinmonth;
-		this.dailyProgressRatioText.text = this.solvedPuzzleDayList.Count<int>().ToString() + "/" + daysinmonth;
+		this.dailyProgressIcImage.fillAmount = (float)this.solvedPuzzleDayList.Count() / daysinmonth;
+		this.dailyProgressRatioText.text = this.solvedPuzzleDayList.Count().ToString() + "/" + daysinmonth;
 		// Each reward icon stays visible until its threshold is reached: every day of the month
 		// for the 500 icon, then 20, 10 and 2 solved days for the others.
-		if (this.solvedPuzzleDayList.Count<int>() == daysinmonth)
+		if (this.solvedPuzzleDayList.Count() == daysinmonth)
 		{
 			this.dailyPuzzle500GoldImage.gameObject.SetActive(false);
 		}
@@ -72,7 +66,7 @@ public partial class GamePage : MonoBehaviour
 		{
 			this.dailyPuzzle500GoldImage.gameObject.SetActive(true);
 		}
-		if (this.solvedPuzzleDayList.Count<int>() >= 20)
+		if (this.solvedPuzzleDayList.Count() >= 20)
 		{
 			this.dailyPuzzle200GoldImage.gameObject.SetActive(false);
 		}
@@ -80,7 +74,7 @@ public partial class GamePage : MonoBehaviour
 		{
 			this.dailyPuzzle200GoldImage.gameObject.SetActive(true);
 		}
-		if (this.solvedPuzzleDayList.Count<int>() >= 10)
+		if (this.solvedPuzzleDayList.Count() >= 10)
 		{
 			this.dailyPuzzle100GoldImage.gameObject.SetActive(false);
 		}
@@ -88,7 +82,7 @@ public partial class GamePage : MonoBehaviour
 		{
 			this.dailyPuzzle100GoldImage.gameObject.SetActive(true);
 		}
-		if (this.solvedPuzzleDayList.Count<int>() >= 2)
+		if (this.solvedPuzzleDayList.Count() >= 2)
 		{
 			this.dailyPuzzle50GoldImage.gameObject.SetActive(false);
 		}
@@ -115,7 +109,7 @@ public partial class GamePage : MonoBehaviour
 		int dayno = 1;
 		// The first week row is always created, even when day 1 falls on Sunday and the row holds
 		// only one visible day.
-		this.monthPanelList.Add(UnityEngine.Object.Instantiate<GameObject>(this.WeekPanelPrefab));
+		this.monthPanelList.Add(Instantiate(this.WeekPanelPrefab));
 		this.monthPanelList[this.monthPanelList.Count - 1].transform.SetParent(this.monthPanel.transform);
 		this.monthPanelList[this.monthPanelList.Count - 1].transform.localScale = new Vector3(1f, 1f, 1f);
 		yield return null;
@@ -125,11 +119,11 @@ public partial class GamePage : MonoBehaviour
 			// its weekday column.
 			if (weekday < firstdayofmonth_weekno)
 			{
-				this.dayPanelList.Add(UnityEngine.Object.Instantiate<DayClass>(this.DayInvisiblePanelPrefab));
+				this.dayPanelList.Add(Instantiate(this.DayInvisiblePanelPrefab));
 			}
 			else
 			{
-				this.dayPanelList.Add(UnityEngine.Object.Instantiate<DayClass>(this.DayVisiblePanelPrefab));
+				this.dayPanelList.Add(Instantiate(this.DayVisiblePanelPrefab));
 				this.dayPanelList[this.dayPanelList.Count - 1].DayText.text = dayno.ToString();
 				// A solved day shows a full star and an unsolved past day or today shows an empty
 				// star; future days show no star.
@@ -177,14 +171,14 @@ public partial class GamePage : MonoBehaviour
 		{
 			if (haftaningunu % 7 == 0)
 			{
-				this.monthPanelList.Add(UnityEngine.Object.Instantiate<GameObject>(this.WeekPanelPrefab));
+				this.monthPanelList.Add(Instantiate(this.WeekPanelPrefab));
 				this.monthPanelList[this.monthPanelList.Count - 1].transform.SetParent(this.monthPanel.transform);
 				this.monthPanelList[this.monthPanelList.Count - 1].transform.localScale = new Vector3(1f, 1f, 1f);
 				weekno++;
 				haftaningunu = 0;
 				yield return null;
 			}
-			this.dayPanelList.Add(UnityEngine.Object.Instantiate<DayClass>(this.DayVisiblePanelPrefab));
+			this.dayPanelList.Add(Instantiate(this.DayVisiblePanelPrefab));
 			this.dayPanelList[this.dayPanelList.Count - 1].DayText.text = i.ToString();
 			if (this.solvedPuzzleDayList.Contains(i))
 			{
@@ -224,7 +218,7 @@ public partial class GamePage : MonoBehaviour
 		haftaningunu++;
 		for (int j = haftaningunu; j <= 7; j++)
 		{
-			this.dayPanelList.Add(UnityEngine.Object.Instantiate<DayClass>(this.DayInvisiblePanelPrefab));
+			this.dayPanelList.Add(Instantiate(this.DayInvisiblePanelPrefab));
 			this.dayPanelList[this.dayPanelList.Count - 1].transform.SetParent(this.monthPanelList[weekno].transform);
 			this.dayPanelList[this.dayPanelList.Count - 1].transform.localScale = new Vector3(1f, 1f, 1f);
 		}
@@ -324,7 +318,7 @@ public partial class GamePage : MonoBehaviour
 			{
 				foreach (LetterClass letterClass in LetterButton)
 				{
-					UnityEngine.Object.Destroy(letterClass.gameObject);
+					Destroy(letterClass.gameObject);
 				}
 				this.LoadHomePage();
 			}
@@ -354,13 +348,9 @@ public partial class GamePage : MonoBehaviour
 		{
 			if (this.monthPanelList.Count > 0)
 			{
-				using (List<GameObject>.Enumerator enumerator = this.monthPanelList.GetEnumerator())
+				foreach (GameObject weekPanel in this.monthPanelList)
 				{
-					while (enumerator.MoveNext())
-					{
-						GameObject gameObject = enumerator.Current;
-						UnityEngine.Object.Destroy(gameObject.gameObject);
-					}
+					Destroy(weekPanel.gameObject);
 				}
 			}
 			this.monthPanelList.Clear();
@@ -368,7 +358,7 @@ public partial class GamePage : MonoBehaviour
 			{
 				foreach (DayClass dayClass in this.dayPanelList)
 				{
-					UnityEngine.Object.Destroy(dayClass.gameObject);
+					Destroy(dayClass.gameObject);
 				}
 			}
 			this.dayPanelList.Clear();
@@ -384,7 +374,7 @@ public partial class GamePage : MonoBehaviour
 				foreach (CityClass cityClass in levelsPanelList)
 				{
 					cityClass.CityLevelsPanel.gameObject.SetActive(false);
-					UnityEngine.Object.Destroy(cityClass.gameObject);
+					Destroy(cityClass.gameObject);
 				}
 			}
 			levelsPanelList.Clear();
@@ -392,7 +382,7 @@ public partial class GamePage : MonoBehaviour
 			{
 				foreach (CityRow cityRow in cityRowPanelList)
 				{
-					UnityEngine.Object.Destroy(cityRow.gameObject);
+					Destroy(cityRow.gameObject);
 				}
 			}
 			cityRowPanelList.Clear();
@@ -406,8 +396,7 @@ public partial class GamePage : MonoBehaviour
 		this.shopButton.gameObject.SetActive(true);
 		this.settingsButton.gameObject.SetActive(true);
 		this.shopButton.enabled = true;
-		int state = this.stateback;
-		switch (state)
+		switch (this.stateback)
 		{
 		case 0:
 			this.backButton.gameObject.SetActive(false);
@@ -419,9 +408,7 @@ public partial class GamePage : MonoBehaviour
 			// of a level number.
 			if (this.loadlevel == -2)
 			{
-				DateTime now = DateTime.Now;
-				int day = now.Day;
-				this.levelText.text = this.GetMonthName() + " " + day;
+				this.levelText.text = this.GetMonthName() + " " + DateTime.Now.Day;
 			}
 			else
 			{
@@ -548,8 +535,7 @@ public partial class GamePage : MonoBehaviour
 									list.Add(cellIndex);
 								}
 							}
-							string reversed = text;
-							reversed = new string(reversed.Reverse<char>().ToArray<char>());
+							string reversed = new string(text.Reverse().ToArray());
 							if (this.kalanKelimeler.Contains(reversed) && foundCount == 0)
 							{
 								foundCount++;
@@ -592,8 +578,7 @@ public partial class GamePage : MonoBehaviour
 									list.Add(cellIndex);
 								}
 							}
-							string reversed = text;
-							reversed = new string(reversed.Reverse<char>().ToArray<char>());
+							string reversed = new string(text.Reverse().ToArray());
 							if (this.kalanKelimeler.Contains(reversed) && foundCount == 0)
 							{
 								foundCount++;
@@ -707,8 +692,7 @@ public partial class GamePage : MonoBehaviour
 	public string GetMonthName()
 	{
 		string result = "";
-		DateTime now = DateTime.Now;
-		switch (now.Month)
+		switch (DateTime.Now.Month)
 		{
 		case 1:
 			result = this.lclz.getString("january", this.user_language);
@@ -758,9 +742,8 @@ public partial class GamePage : MonoBehaviour
 	public void checkRetentionGold()
 	{
 		string altinTarih = this.db.getAltinTarih();
-		DateTime now = DateTime.Now;
-		string text = now.ToString("yyyy-MM-dd");
-		this.dateDifference = Convert.ToInt32((DateTime.Parse(text) - DateTime.Parse(altinTarih)).TotalDays);
+		string today = DateTime.Now.ToString("yyyy-MM-dd");
+		this.dateDifference = Convert.ToInt32((DateTime.Parse(today) - DateTime.Parse(altinTarih)).TotalDays);
 		if (this.dateDifference > 1)
 		{
 			this.ShowRetentionGold();
@@ -775,8 +758,6 @@ public partial class GamePage : MonoBehaviour
 		this.backButton.gameObject.SetActive(false);
 		this.settingsButton.gameObject.SetActive(false);
 		this.shopButton.enabled = false;
-		this.db.getAltinTarih();
-		DateTime.Now.ToString("yyyy-MM-dd");
 	}
 
 	/// <summary>

@@ -354,7 +354,7 @@ public partial class GamePage : MonoBehaviour
 		// is scaled from the screen aspect, so on a 1080x2340 screen gridWidth is 1080 - 40 =
 		// 1040.
 		float gridheight = 1540 - DefaultHeight - occupyheight;
-		float gridWidth = (float)((float)Screen.width / (float)Screen.height) * 2340; gridWidth = gridWidth - 40;
+		float gridWidth = (float)Screen.width / Screen.height * 2340; gridWidth = gridWidth - 40;
 
 		// occupyheight is set here after gridheight has already used 20. It only changes the
 		// vertical offsets below, adding 20 when a banner is shown.
@@ -370,8 +370,8 @@ public partial class GamePage : MonoBehaviour
 
 		// The cell size is the smaller of height per row and width per column, so the whole grid
 		// fits. For example, 1400/8 = 175 and 1040/6 ≈ 173 gives 173.
-		float ilk = (float)gridheight / (float)constrow;
-		float ikinci = (float)gridWidth / (float)constcolumn;
+		float ilk = gridheight / constrow;
+		float ikinci = gridWidth / constcolumn;
 
 		if (ilk <= ikinci)
 		{
@@ -575,7 +575,7 @@ public partial class GamePage : MonoBehaviour
 
 		for (int i = 0; i < constrow * constcolumn; i++)
 		{
-			float texthw = (float)this.buttonwidth / (float)1.5f;
+			float texthw = this.buttonwidth / 1.5f;
 			LetterButton[i].LetterLabel.fontSize = Convert.ToInt32(texthw);
 
 		}
@@ -650,7 +650,7 @@ public partial class GamePage : MonoBehaviour
 		// not count them.
 		if (foundpanelwordcount < 5)
 		{
-			WordPanel.Add(Instantiate(WordPanelPrefab) as GameObject);
+			WordPanel.Add(Instantiate(WordPanelPrefab));
 			yield return null;
 			WordPanel[WordPanel.Count - 1].gameObject.GetComponentInChildren<Text>().text = word;
 			WordPanel[WordPanel.Count - 1].transform.SetParent(foundWordRow1Panel.transform);
@@ -660,7 +660,7 @@ public partial class GamePage : MonoBehaviour
 		}
 		else if (foundpanelwordcount < 10)
 		{
-			WordPanel.Add(Instantiate(WordPanelPrefab) as GameObject);
+			WordPanel.Add(Instantiate(WordPanelPrefab));
 			yield return null;
 			WordPanel[WordPanel.Count - 1].gameObject.GetComponentInChildren<Text>().text = word;
 			WordPanel[WordPanel.Count - 1].transform.SetParent(foundWordRow2Panel.transform);
@@ -670,7 +670,7 @@ public partial class GamePage : MonoBehaviour
 		}
 		else
 		{
-			WordPanel.Add(Instantiate(WordPanelPrefab) as GameObject);
+			WordPanel.Add(Instantiate(WordPanelPrefab));
 			yield return null;
 			WordPanel[WordPanel.Count - 1].gameObject.GetComponentInChildren<Text>().text = word;
 			WordPanel[WordPanel.Count - 1].transform.SetParent(foundWordRow3Panel.transform);

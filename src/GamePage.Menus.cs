@@ -20,8 +20,8 @@ public partial class GamePage : MonoBehaviour
         settingsButton.gameObject.SetActive(false);
         backButton.gameObject.SetActive(true);
         levelsPanel.gameObject.SetActive(true);
-        (levelsPanel.GetComponent(typeof(RectTransform)) as RectTransform).offsetMin = new Vector2(0, admob_yukseklik);
-        (ScrollView.GetComponent(typeof(RectTransform)) as RectTransform).offsetMin = new Vector2(0,admob_yukseklik/3);
+        levelsPanel.GetComponent<RectTransform>().offsetMin = new Vector2(0, admob_yukseklik);
+        ScrollView.GetComponent<RectTransform>().offsetMin = new Vector2(0,admob_yukseklik/3);
         // The level map is filled over several frames by a coroutine, so the panel is shown before
         // it is populated.
         StartCoroutine(AddCityPanel());

@@ -355,8 +355,7 @@ public partial class GamePage : MonoBehaviour {
 										buldumkelimebuttonidindex = buldumkelimebuttonidindex + 1;
 										SearchLetterButtonUcretAl();
 									}
-									string strreversevalue = value;
-									strreversevalue = new string(strreversevalue.Reverse().ToArray());
+									string strreversevalue = new string(value.Reverse().ToArray());
 
 									if (kalanKelimeler.Contains(strreversevalue) && bulunduMu == 0)
 									{
@@ -398,8 +397,7 @@ public partial class GamePage : MonoBehaviour {
 										SearchLetterButtonUcretAl();
 									}
 
-									string strreversevalue = value;
-									strreversevalue = new string(strreversevalue.Reverse().ToArray());
+									string strreversevalue = new string(value.Reverse().ToArray());
 
 									if (kalanKelimeler.Contains(strreversevalue) && bulunduMu == 0)
 									{
@@ -441,7 +439,7 @@ public partial class GamePage : MonoBehaviour {
 			kovaPanel.gameObject.SetActive(true);
 			// alert mesajı için dinanik string ekle.
 			for (int i = 0; i < bulunan_kelimelerList.Count; i++){
-				AlternativePanel.Add((GameObject)Instantiate(AlternativeTextPrefab));
+				AlternativePanel.Add(Instantiate(AlternativeTextPrefab));
 				AlternativePanel[AlternativePanel.Count-1].gameObject.GetComponentInChildren<Text>().text = bulunan_kelimelerList[i].ToString();
 				if(i<7){
 					AlternativePanel[AlternativePanel.Count-1].transform.SetParent(wordColumn1Panel.transform);
@@ -582,7 +580,7 @@ public partial class GamePage : MonoBehaviour {
 		shopPageverticalHolderPanel.SetActive(true);
 		premiumPanel.SetActive(true);
 	    shopPagePanel.gameObject.SetActive(true);
-		(shopPagePanel.GetComponent(typeof (RectTransform)) as RectTransform).offsetMin = new Vector2(0, admob_yukseklik);
+		shopPagePanel.GetComponent<RectTransform>().offsetMin = new Vector2(0, admob_yukseklik);
 		levelText.text = lclz.getString("shop", user_language);
         shopCoinPanel.gameObject.SetActive(true);
 		shopButton.gameObject.SetActive(true);

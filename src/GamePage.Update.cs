@@ -442,13 +442,12 @@ public partial class GamePage : MonoBehaviour
         {
             int division = bucketcount / 20;
             bucketcount = bucketcount % 20;
-            int previouscoinamount = db.getUserCoin(user_language);
             db.updateUserCoin(int.Parse(lclz.getString("coin_kova", user_language)) * division, user_language);
             db.updateUserBucketforRemainder(user_language, bucketcount);
             coinText.text = db.getUserCoin(user_language).ToString();
         }
 
-        hintBucketCircularImage.fillAmount = (float)bucketcount / (float)20;
+        hintBucketCircularImage.fillAmount = (float)bucketcount / 20;
         hintBucketText.text = "" + bucketcount;
     }
 
@@ -587,7 +586,7 @@ public partial class GamePage : MonoBehaviour
         whatsappShareTitleText.text = lclz.getString("share", user_language);
         whatsappShareInfoText.text = lclz.getString("whatsappshareinfo", user_language);
         whatsappShareCoinText.text = lclz.getString("ratecoin", user_language);
-        whatsappShareButton.gameObject.GetComponentInChildren<Text>().text = lclz.getString("share", user_language); ;
+        whatsappShareButton.gameObject.GetComponentInChildren<Text>().text = lclz.getString("share", user_language);
         whatsappShareCancelButton.gameObject.GetComponentInChildren<Text>().text = lclz.getString("cancel", user_language);
         whatsappShareNextButton.gameObject.GetComponentInChildren<Text>().text = lclz.getString("next", user_language);
         settingsButton.gameObject.SetActive(false);
