@@ -38,7 +38,7 @@ public partial class GamePage : MonoBehaviour
                         previouslettersid = idbas;
                         hit.transform.gameObject.GetComponent<LetterClass>().LetterButtonPressed();
 
-                        wordFieldButton.gameObject.GetComponentInChildren<Text>().text = s_enteredWord;
+                        wordFieldButton.gameObject.GetComponentInChildren<Text>().text = enteredWord;
                         wordFieldButton.gameObject.SetActive(true);
                         IsSwipeTyping = true;
                         LetterButton[holdrealid[idbas]].enabled = false;
@@ -153,7 +153,7 @@ public partial class GamePage : MonoBehaviour
                                     LetterButton[holdrealid[checkButtonid[i]]].enabled = true;
                                     LetterButton[holdrealid[checkButtonid[i]]].GetComponent<Animator>().SetTrigger("ReleaseWrong");
                                     LetterButton[holdrealid[checkButtonid[i]]].GetComponent<LetterClass>().LetterButtonRemoved();
-                                    wordFieldButton.gameObject.GetComponentInChildren<Text>().text = s_enteredWord;
+                                    wordFieldButton.gameObject.GetComponentInChildren<Text>().text = enteredWord;
 
                                     PlayNoteSound(checkButtonid.Count);
                                     // Only the last released letter is scaled back here. The
@@ -182,7 +182,7 @@ public partial class GamePage : MonoBehaviour
                                 LetterButton[holdrealid[checkButtonid[i]]].enabled = true;
                                 LetterButton[holdrealid[checkButtonid[i]]].GetComponent<Animator>().SetTrigger("ReleaseWrong");
                                 LetterButton[holdrealid[checkButtonid[i]]].GetComponent<LetterClass>().LetterButtonRemoved();
-                                wordFieldButton.gameObject.GetComponentInChildren<Text>().text = s_enteredWord;
+                                wordFieldButton.gameObject.GetComponentInChildren<Text>().text = enteredWord;
                                 PlayNoteSound(checkButtonid.Count);
                                 if (i + 1 == checkButtonid.Count)
                                 {
@@ -203,12 +203,12 @@ public partial class GamePage : MonoBehaviour
         else if (Input.GetKeyUp("mouse 0"))
         {
             IsSwipeTyping = false;
-            if (s_enteredWord.Length > 0)
+            if (enteredWord.Length > 0)
             {
                 // The last selected letter is the only one still enlarged, so only it is scaled
                 // back.
                 LetterButton[holdrealid[checkButtonid[checkButtonid.Count - 1]]].transform.DOScale(1f, 0.05f);
-                if (kalanKelimeler.Contains(s_enteredWord))
+                if (kalanKelimeler.Contains(enteredWord))
                 {
                     // The tutorial is hidden only on level 1, and only when no word has been
                     // removed yet, that is on the first word found.
@@ -301,7 +301,7 @@ public partial class GamePage : MonoBehaviour
                                 LetterButton[letterId].Buttonid = f + checkedRow_ * constcolumn;
                                 holdrealid[f + checkedRow_ * constcolumn] = letterId;
                                 holdrealid[f] = -1;
-                                o_lettersToType[f + checkedRow_ * constcolumn] = o_lettersToType[f];
+                                lettersToType[f + checkedRow_ * constcolumn] = lettersToType[f];
                             }
                             f -= constcolumn;
                             if (f > -1)
@@ -314,7 +314,7 @@ public partial class GamePage : MonoBehaviour
 
 
 
-                    StartCoroutine(AddWordFoundWordPanel(s_enteredWord));
+                    StartCoroutine(AddWordFoundWordPanel(enteredWord));
 
                     // Praise appears only in levels with more than 5 words. The count still
                     // includes the word just found, because it is removed only further below, so
@@ -373,7 +373,7 @@ public partial class GamePage : MonoBehaviour
 
                     buldumkelimebuttonidindex = 0;
                     buldumkelimebuttonid.Clear();
-                    kalanKelimeler.Remove(s_enteredWord);
+                    kalanKelimeler.Remove(enteredWord);
                     if (row_ == 0)
                     {
                         movebitti = 1;
@@ -383,11 +383,11 @@ public partial class GamePage : MonoBehaviour
                 {
                     // A bonus word counts only once per level; a repeat shows the "already found"
                     // warning instead.
-                    if (!bulunan_kelimelerList.Contains(s_enteredWord))
+                    if (!bulunan_kelimelerList.Contains(enteredWord))
                     {
-                        if (WordListForSelectedLanguage.Contains(s_enteredWord))
+                        if (WordListForSelectedLanguage.Contains(enteredWord))
                         {
-                            bulunan_kelimelerList.Add(s_enteredWord);
+                            bulunan_kelimelerList.Add(enteredWord);
                             IncorrectAll();
                             int userbucket = db.getUserBucket(user_language);
                             // The bucket count is the stored bucket, minus tamamlatankelimesayisi,
@@ -438,16 +438,16 @@ public partial class GamePage : MonoBehaviour
                     }
                     else
                     {
-                        string warning = lclz.getString("hasbeenfound1", user_language) + " <color=#ffaf14>" + s_enteredWord + "</color> " + lclz.getString("hasbeenfound2", user_language);
+                        string warning = lclz.getString("hasbeenfound1", user_language) + " <color=#ffaf14>" + enteredWord + "</color> " + lclz.getString("hasbeenfound2", user_language);
                         StartCoroutine(showWarning(warning));
                         IncorrectAll();
                     }
                 }
                 // The entered word, the word field and the selection are reset after every release
                 // that had letters, whatever the result.
-                s_enteredWord = "";
+                enteredWord = "";
                 wordFieldButton.gameObject.SetActive(false);
-                wordFieldButton.gameObject.GetComponentInChildren<Text>().text = s_enteredWord;
+                wordFieldButton.gameObject.GetComponentInChildren<Text>().text = enteredWord;
                 checkButtonid.Clear();
             }
         }
@@ -480,7 +480,7 @@ public partial class GamePage : MonoBehaviour
                                 int previousindex = holdrealid[previouslettersid];
 
                                 LetterButton[index].GetComponent<LetterClass>().LetterButtonPressed();
-                                wordFieldButton.gameObject.GetComponentInChildren<Text>().text = s_enteredWord;
+                                wordFieldButton.gameObject.GetComponentInChildren<Text>().text = enteredWord;
                                 LetterButton[index].gameObject.GetComponent<Animator>().SetTrigger("TouchEnter");
                                 LetterButton[previousindex].gameObject.GetComponent<Animator>().SetTrigger("TouchLeave");
                                 previouslettersid = secilecek;
@@ -604,7 +604,7 @@ public partial class GamePage : MonoBehaviour
                     }
                 }
                 // Every row of the column is moved, from the bottom up. Empty cells are copied
-                // too, so holdrealid and o_lettersToType stay aligned.
+                // too, so holdrealid and lettersToType stay aligned.
                 for (int j = 0; j < constrow; j++)
                 {
                     int indexof_ = constrow * constcolumn - constcolumn - j * constcolumn + indexofnoneempty[i_];
@@ -619,7 +619,7 @@ public partial class GamePage : MonoBehaviour
                     }
                     holdrealid[indexof_] = -1;
                     holdrealid[indexof_ - emptyy] = LetterID;
-                    o_lettersToType[indexof_ - emptyy] = o_lettersToType[indexof_];
+                    lettersToType[indexof_ - emptyy] = lettersToType[indexof_];
                 }
             }
         }
@@ -727,25 +727,25 @@ public partial class GamePage : MonoBehaviour
     }
     /// <summary>
     /// Rebuilds the letters from the remaining words. The generator marks empty cells with "0", and
-    /// these become "" in o_lettersToType, which is filled row by row.
+    /// these become "" in lettersToType, which is filled row by row.
     /// </summary>
     public void ShuffleMatrix()
     {
         string[,] tempMatrix = new string[constrow, constcolumn];
         gLM = new GenerateLetterMatrix();
         tempMatrix = gLM.Generate(kalanKelimeler, constrow, constcolumn);
-        o_lettersToType.Clear();
+        lettersToType.Clear();
         for (int i = 0; i < constrow; i++)
         {
             for (int j = 0; j < constcolumn; j++)
             {
                 if (!tempMatrix[i, j].Equals("0"))
                 {
-                    o_lettersToType.Add(tempMatrix[i, j]);
+                    lettersToType.Add(tempMatrix[i, j]);
                 }
                 else
                 {
-                    o_lettersToType.Add("");
+                    lettersToType.Add("");
                 }
             }
         }
@@ -837,20 +837,20 @@ public partial class GamePage : MonoBehaviour
     }
     private void RequestBanner()
     { 
-        string interstitialId = "";
+        string bannerId = "";
         switch (banner_level)
         {
             case 1:
-                interstitialId = lclz.getString("android_bannerId_level1", user_language);
+                bannerId = lclz.getString("android_bannerId_level1", user_language);
                 break;
             case 2:
-                interstitialId = lclz.getString("android_bannerId_level2", user_language);
+                bannerId = lclz.getString("android_bannerId_level2", user_language);
                 break;
             case 3:
-                interstitialId = lclz.getString("android_bannerId_level3", user_language);
+                bannerId = lclz.getString("android_bannerId_level3", user_language);
                 break;
             case 4:
-                interstitialId = lclz.getString("android_bannerId_level4", user_language);
+                bannerId = lclz.getString("android_bannerId_level4", user_language);
                 break;
             default:
                 break;
@@ -863,7 +863,7 @@ public partial class GamePage : MonoBehaviour
         }
 
         // Create an instance of a banner view first.
-        bannerView = new BannerView(interstitialId, AdSize.SmartBanner, AdPosition.Bottom);
+        bannerView = new BannerView(bannerId, AdSize.SmartBanner, AdPosition.Bottom);
 
         // Register for ad events.
         bannerView.OnAdLoaded += this.HandleOnAdLoaded;
@@ -883,27 +883,27 @@ public partial class GamePage : MonoBehaviour
     /// </summary>
     public void CreateAndLoadRewardedAd()
     {
-        string interstitialId = "";
+        string rewardedId = "";
         switch (rewarded_level)
         {
             case 1:
-                interstitialId = lclz.getString("android_rewardedId_level1", user_language);
+                rewardedId = lclz.getString("android_rewardedId_level1", user_language);
                 break;
             case 2:
-                interstitialId = lclz.getString("android_rewardedId_level2", user_language);
+                rewardedId = lclz.getString("android_rewardedId_level2", user_language);
                 break;
             case 3:
-                interstitialId = lclz.getString("android_rewardedId_level3", user_language);
+                rewardedId = lclz.getString("android_rewardedId_level3", user_language);
                 break;
             case 4:
-                interstitialId = lclz.getString("android_rewardedId_level4", user_language);
+                rewardedId = lclz.getString("android_rewardedId_level4", user_language);
                 break;
             default:
                 break;
         }
 
 
-        rewardedAd = new RewardedAd(interstitialId);
+        rewardedAd = new RewardedAd(rewardedId);
 
         // Called when an ad request has successfully loaded.
         rewardedAd.OnAdLoaded += HandleRewardedAdLoaded;

@@ -764,14 +764,14 @@ public partial class GamePage : MonoBehaviour
 	/// Plays the slide sound on source 3 and the collect sound on source 4, each after its own
 	/// delay in seconds, so the two can overlap.
 	/// </summary>
-	public void CollectCoinSound(float parameter1, float parameter2)
+	public void CollectCoinSound(float slideDelay, float collectDelay)
 	{
 		if (this.user_sound == 1)
 		{
 			this.audio[3].clip = this.coinSlideSound;
-			this.audio[3].PlayDelayed(parameter1);
+			this.audio[3].PlayDelayed(slideDelay);
 			this.audio[4].clip = this.collectCoinSound;
-			this.audio[4].PlayDelayed(parameter2);
+			this.audio[4].PlayDelayed(collectDelay);
 		}
 	}
 }

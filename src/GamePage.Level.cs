@@ -109,7 +109,7 @@ public partial class GamePage : MonoBehaviour
 			backgroundImage.sprite = Resources.Load<Sprite>("city/" + CityList.getCityImage(userlevelno));
 		}
 
-		s_enteredWord = "";
+		enteredWord = "";
 		if (user_music == 1)
 		{
 
@@ -186,7 +186,7 @@ public partial class GamePage : MonoBehaviour
 			StartCoroutine(ResetGamePage());
 			StartCoroutine(PreparePage());
 			// GetGrid waits 3 seconds, so the subject intro scaled up in PreparePage stays visible
-			// before the grid builds. PreparePage must have filled o_lettersToType and the sizes
+			// before the grid builds. PreparePage must have filled lettersToType and the sizes
 			// by then.
 			StartCoroutine(GetGrid(3));
 		}
@@ -216,7 +216,7 @@ public partial class GamePage : MonoBehaviour
 		holdrealid.Clear();
 		letterstransformy.Clear();
 		letterstransformx.Clear();
-		o_lettersToType.Clear();
+		lettersToType.Clear();
 		tutorialWordButtonid.Clear();
 		tutorialcontrol = false;
 		playhandbitti = true;
@@ -325,11 +325,11 @@ public partial class GamePage : MonoBehaviour
 				// that button.
 				if (!c.ToString().Equals("0"))
 				{
-					o_lettersToType.Add(c.ToString());
+					lettersToType.Add(c.ToString());
 				}
 				else
 				{
-					o_lettersToType.Add("");
+					lettersToType.Add("");
 				}
 			}
 		}
@@ -339,11 +339,11 @@ public partial class GamePage : MonoBehaviour
 			{
 				if (!c.ToString().Equals("0"))
 				{
-					o_lettersToType.Add(c.ToString());
+					lettersToType.Add(c.ToString());
 				}
 				else
 				{
-					o_lettersToType.Add("");
+					lettersToType.Add("");
 				}
 			}
 		}
@@ -510,7 +510,7 @@ public partial class GamePage : MonoBehaviour
 				LetterButton[i].transform.position = new Vector3(letterstransformx[i], letterstransformy[i]);
 			}
 		}
-		for (int i = 0; i < o_lettersToType.Count; i++)
+		for (int i = 0; i < lettersToType.Count; i++)
 		{
 			if (ilksefer == 0)
 			{
@@ -519,7 +519,7 @@ public partial class GamePage : MonoBehaviour
 			}
 
 			//tıklamayı aktif ediyoruz
-			if (!o_lettersToType[i].Equals(""))
+			if (!lettersToType[i].Equals(""))
 			{
 				LetterButton[i].enabled = true;
 			}
@@ -540,7 +540,7 @@ public partial class GamePage : MonoBehaviour
 			LetterButton[i].transform.localScale = new Vector3(1f, 1f, 1f);
 
 			//Butonun üstüne gelecek olan harfin aktarılması
-			LetterButton[i].LetterLabel.text = o_lettersToType[i];
+			LetterButton[i].LetterLabel.text = lettersToType[i];
 			LetterButton[i].GetComponent<CanvasGroup>().alpha = 1f;
 			LetterButton[i].LetterButton.GetComponent<CanvasGroup>().alpha = 1f;
 
@@ -548,7 +548,7 @@ public partial class GamePage : MonoBehaviour
 
 			LetterButton[i].Buttonid = i;
 			holdrealid.Add(i);
-			if (o_lettersToType[i].Equals(""))
+			if (lettersToType[i].Equals(""))
 			{
 				LetterButton[i].GetComponent<CanvasGroup>().alpha = 0f;
 				LetterButton[i].transform.localScale = new Vector3(0, 0, 0);

@@ -119,7 +119,7 @@ public partial class GamePage : MonoBehaviour {
 	/// Static lists outlive a scene reload, so they must be cleared before a level is rebuilt or
 	/// stale entries remain.
 	/// </summary>
-	public static List<string> o_lettersToType = new List<string> ();
+	public static List<string> lettersToType = new List<string> ();
 	public static List<LetterClass> LetterButton = new List<LetterClass>();
 	public static List<GameObject> WordPanel = new List<GameObject>();
 	public static List<GameObject> AlternativePanel = new List<GameObject>();
@@ -133,7 +133,7 @@ public partial class GamePage : MonoBehaviour {
     public static List<float> letterstransformy = new List<float>();
 	public static List<float> letterstransformx = new List<float>();
 	public static ArrayList bulunan_kelimelerList = new ArrayList();
-	public static string s_enteredWord = "";
+	public static string enteredWord = "";
 	private static System.Random rng = new System.Random();
 	private int[] lettersgrid = new int[2];
 	private int loadlevel = -1;

@@ -460,7 +460,7 @@ public partial class GamePage : MonoBehaviour
         isFocus = focus;
     }
 
-    #region Facebook Share
+    #region Gift, offer and rate panels
 
     public void showGift()
     {

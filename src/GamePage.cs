@@ -795,7 +795,7 @@ public partial class GamePage : MonoBehaviour
         // from the database above.
         appId = lclz.getString("admob_ads_android_appId", user_language);
 
-        // The restore button is hidden on every start, and nothing in this part shows it again.
+        // The restore button is hidden on every start, and nothing shows it again.
         restoreButton.gameObject.SetActive(false);
     }
 

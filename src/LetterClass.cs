@@ -17,7 +17,7 @@ public class LetterClass : MonoBehaviour {
 	/// </summary>
 	public void LetterButtonPressed()
 	{
-		GamePage.s_enteredWord += LetterLabel.text;
+		GamePage.enteredWord += LetterLabel.text;
 	}
 
 	/// <summary>
@@ -25,7 +25,7 @@ public class LetterClass : MonoBehaviour {
 	/// </summary>
 	public void LetterButtonRemoved()
 	{
-		GamePage.s_enteredWord = GamePage.s_enteredWord.Substring(0, GamePage.s_enteredWord.Length - 1);
+		GamePage.enteredWord = GamePage.enteredWord.Substring(0, GamePage.enteredWord.Length - 1);
 	}
 
 	/// <summary>

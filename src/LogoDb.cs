@@ -201,11 +201,11 @@ public class LogoDb : SqliteHelper {
     /// getDailyPuzzleDayList may hold duplicates.
     /// </summary>
     public void addDailyPuzzleSolvedDay(int day, int ay, int yil, string language) {
-        IDbCommand dbcmdaddGunlukAltin = getDbCommand();
-        dbcmdaddGunlukAltin.CommandText = "INSERT INTO DailyPuzzle ( gun, ay, yil, language ) VALUES ('"+day + "' , '" + ay +"' , '"+ yil +"' , @language)";
-        addParameter(dbcmdaddGunlukAltin, "@language", language);
-        dbcmdaddGunlukAltin.ExecuteNonQuery();
-        dbcmdaddGunlukAltin.Dispose();
+        IDbCommand dbcmdaddDailyPuzzle = getDbCommand();
+        dbcmdaddDailyPuzzle.CommandText = "INSERT INTO DailyPuzzle ( gun, ay, yil, language ) VALUES ('"+day + "' , '" + ay +"' , '"+ yil +"' , @language)";
+        addParameter(dbcmdaddDailyPuzzle, "@language", language);
+        dbcmdaddDailyPuzzle.ExecuteNonQuery();
+        dbcmdaddDailyPuzzle.Dispose();
     }
 
     /// <summary>
@@ -220,11 +220,11 @@ public class LogoDb : SqliteHelper {
         }
         dbcmdControlIfAltinEverEarned.Dispose();
         string val;
-        IDbCommand dbcmdaddGunlukAltin = getDbCommand();
-        dbcmdaddGunlukAltin.CommandText = "SELECT tarih FROM RetentionGold WHERE id = 1";
-        IDataReader reader = dbcmdaddGunlukAltin.ExecuteReader();
+        IDbCommand dbcmdGetAltinTarih = getDbCommand();
+        dbcmdGetAltinTarih.CommandText = "SELECT tarih FROM RetentionGold WHERE id = 1";
+        IDataReader reader = dbcmdGetAltinTarih.ExecuteReader();
         val = (reader[0]).ToString();
-        dbcmdaddGunlukAltin.Dispose();
+        dbcmdGetAltinTarih.Dispose();
         reader.Dispose();
         reader.Close();
         return val;
@@ -237,10 +237,10 @@ public class LogoDb : SqliteHelper {
     public void updateTarih() {
         DateTime currentDate = DateTime.Now;
         string now = currentDate.ToString("yyyy-MM-dd");
-        IDbCommand dbcmdaddAltinTarih = getDbCommand();
-        dbcmdaddAltinTarih.CommandText = "UPDATE RetentionGold SET tarih = '" + now + "' WHERE id = 1 ";
-        dbcmdaddAltinTarih.ExecuteNonQuery();
-        dbcmdaddAltinTarih.Dispose();
+        IDbCommand dbcmdUpdateTarih = getDbCommand();
+        dbcmdUpdateTarih.CommandText = "UPDATE RetentionGold SET tarih = '" + now + "' WHERE id = 1 ";
+        dbcmdUpdateTarih.ExecuteNonQuery();
+        dbcmdUpdateTarih.Dispose();
     }
 
     public int getUserLevel(string language) {
@@ -447,9 +447,9 @@ public class LogoDb : SqliteHelper {
     /// </summary>
     public void updateUserCoin(int coin,string language) {
         int sira = getUserSira(language);
-        int level = getUserCoin(language) + coin;
+        int coinCount = getUserCoin(language) + coin;
         IDbCommand dbcmd = getDbCommand();
-        dbcmd.CommandText = "UPDATE User SET coin = " + level + " WHERE id = " + sira;
+        dbcmd.CommandText = "UPDATE User SET coin = " + coinCount + " WHERE id = " + sira;
         dbcmd.ExecuteNonQuery();
         dbcmd.Dispose();
     }
@@ -517,10 +517,10 @@ public class LogoDb : SqliteHelper {
     /// </summary>
     public void checkNewMonth(string language){
         DateTime currentDate = DateTime.Now;
-        int now = currentDate.Month;
+        int ay = currentDate.Month;
         int yil = currentDate.Year;
         int[] holder = getDailyPuzzleMonthYear(language);
-        if(holder[0] != now||holder[1] != yil){
+        if(holder[0] != ay||holder[1] != yil){
             IDbCommand dbcmd = getDbCommand();
             dbcmd.CommandText = "DELETE FROM DailyPuzzle WHERE language = @language";
             addParameter(dbcmd, "@language", language);

@@ -43,7 +43,7 @@ public class ShopTests
         Assert.Contains("LEVEL 7", p.Show());
     }
 
-    // What Next leads to above level 20 and on the share level without WhatsApp (listed gift/ad levels: job tests).
+    // What Next leads to above level 20 and on the share level without WhatsApp (the listed gift and ad levels have tests of their own).
     [Theory]
     [InlineData(35, "giftPanel")]
     [InlineData(22, "ad")]
