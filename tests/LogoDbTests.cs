@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using Xunit;
 
-// LogoDb on a fresh data folder per test: the storage rules the jobs rest on.
+// LogoDb on a fresh data folder per test: the storage rules the game rests on.
 public class LogoDbTests : IDisposable {
     private readonly string dir = Directory.CreateTempSubdirectory().FullName;
     private LogoDb db;
